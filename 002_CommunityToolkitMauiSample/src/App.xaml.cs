@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace CommunityToolkit.Maui.Sample;
 
-[XamlFilePath("App.xaml")]
 public partial class App : Application
 {
 	readonly AppShell appShell;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.Maui.Controls.Xaml;
 
 namespace CommunityToolkit.Maui.Converters;
@@ -8,4 +9,9 @@ namespace CommunityToolkit.Maui.Converters;
 [AcceptEmptyServiceProvider]
 public sealed class InvertedBoolConverter : BaseConverter<bool, bool>
 {
+	/// <inheritdoc/>
+	public override bool ConvertFrom(bool value, object? parameter, CultureInfo? culture) => !value;
+
+	/// <inheritdoc/>
+	public override bool ConvertBackTo(bool value, object? parameter, CultureInfo? culture) => !value;
 }

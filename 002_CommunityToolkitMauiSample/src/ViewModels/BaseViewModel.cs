@@ -1,5 +1,3 @@
-using CommunityToolkit.Maui.Sample.Extensions;
-using CommunityToolkit.Maui.Sample.Resources.Localization;
 using CommunityToolkit.Mvvm.ComponentModel;
 
 namespace CommunityToolkit.Maui.Sample.ViewModels;

@@ -1,6 +1,6 @@
-using Converters = CommunityToolkit.Maui.Sample.ViewModels.Converters;
-
 namespace CommunityToolkit.Maui.Sample.Pages.Converters;
+
+using Converters = CommunityToolkit.Maui.Sample.ViewModels.Converters;
 
 /// <summary>
 /// The "Converters" string and the device info are passed unchanged to the gallery base page with

@@ -1,0 +1,8 @@
+namespace CommunityToolkit.Maui.Sample.ViewModels.Behaviors;
+
+/// <summary>
+/// The behaviors gallery.
+/// </summary>
+public sealed class BehaviorsGalleryViewModel() : BaseGalleryViewModel(
+[
+]);

@@ -1,0 +1,40 @@
+using System.Globalization;
+using CommunityToolkit.Maui.Converters;
+
+namespace CommunityToolkit.Maui.Tests.Converters;
+
+public class InvertedBoolConverterTests
+{
+	[Fact]
+	public void PageShowsTheFirstSwitchInvertedOnTheSecond()
+	{
+		using var host = new AppHost();
+		host.Execute("go InvertedBoolConverterPage");
+
+		host.Execute("toggle Switch#0");
+		Assert.False(host.Find<Switch>("Switch#1").IsToggled);
+
+		host.Execute("toggle Switch#0");
+		Assert.True(host.Find<Switch>("Switch#1").IsToggled);
+	}
+
+	[Fact]
+	public void ConvertsBothWaysAndIsItsOwnMarkupExtension()
+	{
+		var converter = new InvertedBoolConverter();
+		IValueConverter valueConverter = converter;
+
+		Assert.Equal(false, valueConverter.Convert(true, typeof(bool), null, CultureInfo.InvariantCulture));
+		Assert.Equal(true, valueConverter.ConvertBack(false, typeof(bool), null, CultureInfo.InvariantCulture));
+		Assert.Same(converter, converter.ProvideValue(null));
+	}
+
+	[Fact]
+	public void RefusesAValueOfAnotherTypeAndConvertsBackOnlyToItsExactSourceType()
+	{
+		IValueConverter converter = new InvertedBoolConverter();
+
+		Assert.Throws<ArgumentException>(() => converter.Convert("true", typeof(bool), null, CultureInfo.InvariantCulture));
+		Assert.Throws<ArgumentException>(() => converter.ConvertBack(true, typeof(bool?), null, CultureInfo.InvariantCulture));
+	}
+}
