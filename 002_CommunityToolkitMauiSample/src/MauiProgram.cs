@@ -38,7 +38,24 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<ViewsGalleryPage, ViewsGalleryViewModel>();
 
 		// Converters
+		services.AddTransientWithShellRoute<DateTimeOffsetConverterPage, DateTimeOffsetConverterViewModel>();
+		services.AddTransientWithShellRoute<DoubleToIntConverterPage, DoubleToIntConverterViewModel>();
+		services.AddTransientWithShellRoute<EnumToBoolConverterPage, EnumToBoolConverterViewModel>();
+		services.AddTransientWithShellRoute<EnumToIntConverterPage, EnumToIntConverterViewModel>();
+		services.AddTransientWithShellRoute<ImageResourceConverterPage, ImageResourceConverterViewModel>();
+		services.AddTransientWithShellRoute<IndexToArrayItemConverterPage, IndexToArrayItemConverterViewModel>();
+		services.AddTransientWithShellRoute<IntToBoolConverterPage, IntToBoolConverterViewModel>();
 		services.AddTransientWithShellRoute<InvertedBoolConverterPage, InvertedBoolConverterViewModel>();
+		services.AddTransientWithShellRoute<IsEqualConverterPage, IsEqualConverterViewModel>();
+		services.AddTransientWithShellRoute<IsListNotNullOrEmptyConverterPage, IsListNotNullOrEmptyConverterViewModel>();
+		services.AddTransientWithShellRoute<IsListNullOrEmptyConverterPage, IsListNullOrEmptyConverterViewModel>();
+		services.AddTransientWithShellRoute<IsNotEqualConverterPage, IsNotEqualConverterViewModel>();
+		services.AddTransientWithShellRoute<IsNotNullConverterPage, IsNotNullConverterViewModel>();
+		services.AddTransientWithShellRoute<IsNullConverterPage, IsNullConverterViewModel>();
+		services.AddTransientWithShellRoute<IsStringNotNullOrWhiteSpaceConverterPage, IsStringNotNullOrWhiteSpaceConverterViewModel>();
+		services.AddTransientWithShellRoute<IsStringNullOrEmptyConverterPage, IsStringNullOrEmptyConverterViewModel>();
+		services.AddTransientWithShellRoute<ListToStringConverterPage, ListToStringConverterViewModel>();
+		services.AddTransientWithShellRoute<TextCaseConverterPage, TextCaseConverterViewModel>();
 	}
 
 	static void AddTransientWithShellRoute<TPage, TViewModel>(this IServiceCollection services)

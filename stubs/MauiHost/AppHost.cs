@@ -53,6 +53,7 @@ public sealed class AppHost : IDisposable
 	{
 		SynchronizationContext.SetSynchronizationContext(Dispatcher);
 		DispatcherProvider.SetCurrent(Dispatcher);
+		DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, HostFontNamedSizeService>();
 		traceListener = new TextWriterTraceListener(traceText);
 		Trace.Listeners.Add(traceListener);
 

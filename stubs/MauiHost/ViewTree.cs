@@ -146,7 +146,7 @@ public sealed class ViewTree
 			}
 
 			var value = element.GetValue(property);
-			if (element.IsSet(property) && !Equals(value, property.DefaultValue) && !(property.ReturnType == typeof(double) && value is double number && double.IsNaN(number)))
+			if (element.IsSet(property) && !Equals(value, property.DefaultValue) && value is not double.NaN and not < 0d)
 			{
 				text.Append(' ').Append(name).Append('=').Append(Format(value));
 			}

@@ -15,7 +15,8 @@ public class AppStartTests
 		Assert.IsType<ConvertersGalleryPage>(host.CurrentPage);
 		Assert.Contains("Text=\"InvertedBoolConverter\"", host.Execute("show"));
 
-		host.Execute("select CollectionView#0 0");
+		var sections = ((Maui.Sample.ViewModels.BaseGalleryViewModel)host.CurrentPage.BindingContext).Items;
+		host.Execute($"select CollectionView#0 {sections.ToList().FindIndex(section => section.Title == "InvertedBoolConverter")}");
 		Assert.IsType<InvertedBoolConverterPage>(host.CurrentPage);
 	}
 }

@@ -1,0 +1,14 @@
+using System.Globalization;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace CommunityToolkit.Maui.Converters;
+
+/// <summary>
+/// Converts a value to whether it differs from the parameter.
+/// </summary>
+[AcceptEmptyServiceProvider]
+public sealed class IsNotEqualConverter : BaseConverter<object?, bool>
+{
+	/// <inheritdoc/>
+	public override bool ConvertFrom(object? value, object? parameter, CultureInfo? culture) => !Equals(value, parameter);
+}
