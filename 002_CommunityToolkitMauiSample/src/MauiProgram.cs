@@ -38,6 +38,7 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<ViewsGalleryPage, ViewsGalleryViewModel>();
 
 		// Converters
+		services.AddTransientWithShellRoute<CompareConverterPage, CompareConverterViewModel>();
 		services.AddTransientWithShellRoute<DateTimeOffsetConverterPage, DateTimeOffsetConverterViewModel>();
 		services.AddTransientWithShellRoute<DoubleToIntConverterPage, DoubleToIntConverterViewModel>();
 		services.AddTransientWithShellRoute<EnumToBoolConverterPage, EnumToBoolConverterViewModel>();
@@ -55,7 +56,11 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<IsStringNotNullOrWhiteSpaceConverterPage, IsStringNotNullOrWhiteSpaceConverterViewModel>();
 		services.AddTransientWithShellRoute<IsStringNullOrEmptyConverterPage, IsStringNullOrEmptyConverterViewModel>();
 		services.AddTransientWithShellRoute<ListToStringConverterPage, ListToStringConverterViewModel>();
+		services.AddTransientWithShellRoute<MathExpressionConverterPage, MathExpressionConverterViewModel>();
+		services.AddTransientWithShellRoute<MultiConverterPage, MultiConverterViewModel>();
+		services.AddTransientWithShellRoute<MultiMathExpressionConverterPage, MultiMathExpressionConverterViewModel>();
 		services.AddTransientWithShellRoute<TextCaseConverterPage, TextCaseConverterViewModel>();
+		services.AddTransientWithShellRoute<VariableMultiValueConverterPage, VariableMultiValueConverterViewModel>();
 	}
 
 	static void AddTransientWithShellRoute<TPage, TViewModel>(this IServiceCollection services)

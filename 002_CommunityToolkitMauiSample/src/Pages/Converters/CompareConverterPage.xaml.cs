@@ -1,6 +1,6 @@
-using Converters = CommunityToolkit.Maui.Sample.ViewModels.Converters;
-
 namespace CommunityToolkit.Maui.Sample.Pages.Converters;
+
+using Converters = CommunityToolkit.Maui.Sample.ViewModels.Converters;
 
 public partial class CompareConverterPage : BasePage<Converters.CompareConverterViewModel>
 {

@@ -8,6 +8,7 @@ namespace CommunityToolkit.Maui.Sample.ViewModels.Converters;
 /// </summary>
 public sealed class ConvertersGalleryViewModel() : BaseGalleryViewModel(
 [
+	SectionModel.Create<CompareConverterViewModel>(nameof(CompareConverter), "A converter that compares a value with another, giving a bool or the object for the result."),
 	SectionModel.Create<DateTimeOffsetConverterViewModel>(nameof(DateTimeOffsetConverter), "A converter that converts a DateTimeOffset to a DateTime and back."),
 	SectionModel.Create<DoubleToIntConverterViewModel>(nameof(DoubleToIntConverter), "A converter that converts a double to an int, times a ratio."),
 	SectionModel.Create<EnumToBoolConverterViewModel>(nameof(EnumToBoolConverter), "A converter that converts an Enum to a bool."),
@@ -25,5 +26,9 @@ public sealed class ConvertersGalleryViewModel() : BaseGalleryViewModel(
 	SectionModel.Create<IsStringNotNullOrWhiteSpaceConverterViewModel>(nameof(IsStringNotNullOrWhiteSpaceConverter), "A converter that converts a string to whether it holds more than white space."),
 	SectionModel.Create<IsStringNullOrEmptyConverterViewModel>(nameof(IsStringNullOrEmptyConverter), "A converter that converts a string to whether it is null or empty."),
 	SectionModel.Create<ListToStringConverterViewModel>(nameof(ListToStringConverter), "A converter that joins a list's items into one string."),
+	SectionModel.Create<MathExpressionConverterViewModel>(nameof(MathExpressionConverter), "A converter that evaluates a math expression of the value."),
+	SectionModel.Create<MultiConverterViewModel>(nameof(MultiConverter), "A converter that runs several converters one after the other."),
+	SectionModel.Create<MultiMathExpressionConverterViewModel>(nameof(MultiMathExpressionConverter), "A converter that evaluates a math expression of several values."),
 	SectionModel.Create<TextCaseConverterViewModel>(nameof(TextCaseConverter), "A converter that changes the casing of a text."),
+	SectionModel.Create<VariableMultiValueConverterViewModel>(nameof(VariableMultiValueConverter), "A converter that tells whether enough of several bool values are true."),
 ]);
