@@ -38,6 +38,7 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<ViewsGalleryPage, ViewsGalleryViewModel>();
 
 		// Converters
+		services.AddTransientWithShellRoute<ColorsConverterPage, ColorsConverterViewModel>();
 		services.AddTransientWithShellRoute<CompareConverterPage, CompareConverterViewModel>();
 		services.AddTransientWithShellRoute<DateTimeOffsetConverterPage, DateTimeOffsetConverterViewModel>();
 		services.AddTransientWithShellRoute<DoubleToIntConverterPage, DoubleToIntConverterViewModel>();

@@ -81,7 +81,7 @@ public sealed class AppHost : IDisposable
 			["click"] = args => Find<Button>(args[0]).SendClicked(),
 			["tap"] = args => Tap(Find<View>(args[0])),
 			["toggle"] = args => Toggle(Find<View>(args[0])),
-			["pick"] = args => Find<Picker>(args[0]).SelectedIndex = ParseInt(args[1]),
+			["pick"] = args => Pick(Find<Picker>(args[0]), ParseInt(args[1])),
 			["set"] = args => SetValue(Find<View>(args[0]), args[1]),
 			["select"] = args => Select(Find<View>(args[0]), ParseInt(args[1])),
 		};
@@ -219,6 +219,9 @@ public sealed class AppHost : IDisposable
 			sendTapped.Invoke(tap, [view, null]);
 		}
 	}
+
+	static void Pick(Picker picker, int index) =>
+		picker.SelectedIndex = index >= 0 && index < picker.Items.Count ? index : throw new HostException($"there is no item {index}; the picker has {picker.Items.Count}");
 
 	static void Toggle(View view)
 	{

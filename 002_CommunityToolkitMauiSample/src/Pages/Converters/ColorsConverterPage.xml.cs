@@ -11,5 +11,12 @@ public partial class ColorsConverterPage : BasePage<ColorsConverterViewModel>
 	{
 		// Builds the XAML-declared controls.
 		InitializeComponent();
+		Picker.ItemsSource = viewModel.NamedColors.Keys.ToList();
 	}
+
+	Picker Picker { get; set; }
+
+	BoxView BoxView { get; set; }
+
+	void HandleSelectedIndexChanged(object? sender, EventArgs e) => BoxView.BackgroundColor = BindingContext.NamedColors[(string)Picker.SelectedItem];
 }

@@ -8,6 +8,7 @@ namespace CommunityToolkit.Maui.Sample.ViewModels.Converters;
 /// </summary>
 public sealed class ConvertersGalleryViewModel() : BaseGalleryViewModel(
 [
+	SectionModel.Create<ColorsConverterViewModel>("ColorsConverter", "Converters that convert a color to its channels, strings in many notations, and other colors."),
 	SectionModel.Create<CompareConverterViewModel>(nameof(CompareConverter), "A converter that compares a value with another, giving a bool or the object for the result."),
 	SectionModel.Create<DateTimeOffsetConverterViewModel>(nameof(DateTimeOffsetConverter), "A converter that converts a DateTimeOffset to a DateTime and back."),
 	SectionModel.Create<DoubleToIntConverterViewModel>(nameof(DoubleToIntConverter), "A converter that converts a double to an int, times a ratio."),

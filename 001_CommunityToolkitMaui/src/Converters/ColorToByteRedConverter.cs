@@ -1,0 +1,15 @@
+using System.Globalization;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace CommunityToolkit.Maui.Converters;
+
+/// <summary>
+/// Converts a <see cref="Color"/> to its red channel, 0 to 255.
+/// </summary>
+[AcceptEmptyServiceProvider]
+public sealed class ColorToByteRedConverter : BaseConverter<Color, byte>
+{
+	/// <inheritdoc/>
+	public override byte ConvertFrom(Color value, object? parameter, CultureInfo? culture) =>
+		value.GetByteRed();
+}

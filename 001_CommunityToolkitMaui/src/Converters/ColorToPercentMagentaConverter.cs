@@ -1,0 +1,15 @@
+using System.Globalization;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace CommunityToolkit.Maui.Converters;
+
+/// <summary>
+/// Converts a <see cref="Color"/> to the percent of its CMYK magenta, e.g. <c>100%</c>.
+/// </summary>
+[AcceptEmptyServiceProvider]
+public sealed class ColorToPercentMagentaConverter : BaseConverter<Color, string>
+{
+	/// <inheritdoc/>
+	public override string ConvertFrom(Color value, object? parameter, CultureInfo? culture) =>
+		ColorConversion.ToPercentString(value.GetMagenta());
+}
