@@ -37,6 +37,14 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<ConvertersGalleryPage, ConvertersGalleryViewModel>();
 		services.AddTransientWithShellRoute<ViewsGalleryPage, ViewsGalleryViewModel>();
 
+		// Behaviors
+		services.AddTransientWithShellRoute<EventToCommandBehaviorPage, EventToCommandBehaviorViewModel>();
+		services.AddTransientWithShellRoute<MaskedBehaviorPage, MaskedBehaviorViewModel>();
+		services.AddTransientWithShellRoute<RequiredStringValidationBehaviorPage, RequiredStringValidationBehaviorViewModel>();
+		services.AddTransientWithShellRoute<SelectAllTextBehaviorPage, SelectAllTextBehaviorViewModel>();
+		services.AddTransientWithShellRoute<SetFocusOnEntryCompletedBehaviorPage, SetFocusOnEntryCompletedBehaviorViewModel>();
+		services.AddTransientWithShellRoute<TextValidationBehaviorPage, TextValidationBehaviorViewModel>();
+
 		// Converters
 		services.AddTransientWithShellRoute<ColorsConverterPage, ColorsConverterViewModel>();
 		services.AddTransientWithShellRoute<CompareConverterPage, CompareConverterViewModel>();
@@ -55,11 +63,13 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<IsNotNullConverterPage, IsNotNullConverterViewModel>();
 		services.AddTransientWithShellRoute<IsNullConverterPage, IsNullConverterViewModel>();
 		services.AddTransientWithShellRoute<IsStringNotNullOrWhiteSpaceConverterPage, IsStringNotNullOrWhiteSpaceConverterViewModel>();
+		services.AddTransientWithShellRoute<ItemTappedEventArgsConverterPage, ItemTappedEventArgsConverterViewModel>();
 		services.AddTransientWithShellRoute<IsStringNullOrEmptyConverterPage, IsStringNullOrEmptyConverterViewModel>();
 		services.AddTransientWithShellRoute<ListToStringConverterPage, ListToStringConverterViewModel>();
 		services.AddTransientWithShellRoute<MathExpressionConverterPage, MathExpressionConverterViewModel>();
 		services.AddTransientWithShellRoute<MultiConverterPage, MultiConverterViewModel>();
 		services.AddTransientWithShellRoute<MultiMathExpressionConverterPage, MultiMathExpressionConverterViewModel>();
+		services.AddTransientWithShellRoute<SelectedItemEventArgsConverterPage, SelectedItemEventArgsConverterViewModel>();
 		services.AddTransientWithShellRoute<TextCaseConverterPage, TextCaseConverterViewModel>();
 		services.AddTransientWithShellRoute<VariableMultiValueConverterPage, VariableMultiValueConverterViewModel>();
 	}

@@ -26,10 +26,12 @@ public sealed class ConvertersGalleryViewModel() : BaseGalleryViewModel(
 	SectionModel.Create<IsNullConverterViewModel>(nameof(IsNullConverter), "A converter that converts a value to whether it is null."),
 	SectionModel.Create<IsStringNotNullOrWhiteSpaceConverterViewModel>(nameof(IsStringNotNullOrWhiteSpaceConverter), "A converter that converts a string to whether it holds more than white space."),
 	SectionModel.Create<IsStringNullOrEmptyConverterViewModel>(nameof(IsStringNullOrEmptyConverter), "A converter that converts a string to whether it is null or empty."),
+	SectionModel.Create<ItemTappedEventArgsConverterViewModel>(nameof(ItemTappedEventArgsConverter), "A converter that takes the tapped item out of a list's ItemTapped event args."),
 	SectionModel.Create<ListToStringConverterViewModel>(nameof(ListToStringConverter), "A converter that joins a list's items into one string."),
 	SectionModel.Create<MathExpressionConverterViewModel>(nameof(MathExpressionConverter), "A converter that evaluates a math expression of the value."),
 	SectionModel.Create<MultiConverterViewModel>(nameof(MultiConverter), "A converter that runs several converters one after the other."),
 	SectionModel.Create<MultiMathExpressionConverterViewModel>(nameof(MultiMathExpressionConverter), "A converter that evaluates a math expression of several values."),
+	SectionModel.Create<SelectedItemEventArgsConverterViewModel>(nameof(SelectedItemEventArgsConverter), "A converter that takes the selected item out of a list's ItemSelected event args."),
 	SectionModel.Create<TextCaseConverterViewModel>(nameof(TextCaseConverter), "A converter that changes the casing of a text."),
 	SectionModel.Create<VariableMultiValueConverterViewModel>(nameof(VariableMultiValueConverter), "A converter that tells whether enough of several bool values are true."),
 ]);
