@@ -5,6 +5,7 @@ using System.Diagnostics;
 using Switch = Microsoft.Maui.Controls.Switch;
 using System.Globalization;
 using System.Reflection;
+using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Sample;
 using CommunityToolkit.Maui.Sample.ViewModels;
 using Microsoft.Maui.Dispatching;
@@ -29,7 +30,12 @@ public sealed class AppHost : IDisposable
 		complete REF         press Return in an Entry
 		focus REF            focus a view
 		click REF            click a Button
-		tap REF              tap a view (its tap gestures)
+		tap REF              tap a view (its tap gestures and touch behaviors: press and release)
+		press REF            press a view (touch down)
+		release REF          release a pressed view (touch up)
+		longpress REF        press a view, hold it and release it
+		hover REF            move the pointer over a view
+		unhover REF          move the pointer off a view
 		toggle REF           toggle a Switch or CheckBox
 		pick REF INDEX       pick a Picker's item
 		set REF VALUE        set a Slider's or Stepper's value, or a DatePicker's date (yyyy-MM-dd)
@@ -80,6 +86,16 @@ public sealed class AppHost : IDisposable
 			["focus"] = args => Find<VisualElement>(args[0]).Focus(),
 			["click"] = args => Find<Button>(args[0]).SendClicked(),
 			["tap"] = args => Tap(Find<View>(args[0])),
+			["press"] = args => Touch(args[0], behavior => behavior.HandleTouch(TouchStatus.Started)),
+			["release"] = args => Touch(args[0], behavior => behavior.HandleTouch(TouchStatus.Completed)),
+			["longpress"] = args => Touch(args[0], behavior =>
+			{
+				behavior.HandleTouch(TouchStatus.Started);
+				behavior.HandleLongPress();
+				behavior.HandleTouch(TouchStatus.Completed);
+			}),
+			["hover"] = args => Touch(args[0], behavior => behavior.HandleHover(HoverStatus.Entered)),
+			["unhover"] = args => Touch(args[0], behavior => behavior.HandleHover(HoverStatus.Exited)),
 			["toggle"] = args => Toggle(Find<View>(args[0])),
 			["pick"] = args => Pick(Find<Picker>(args[0]), ParseInt(args[1])),
 			["set"] = args => SetValue(Find<View>(args[0]), args[1]),
@@ -204,19 +220,48 @@ public sealed class AppHost : IDisposable
 		}
 	}
 
+	// As a platform hit-tests: the touch goes to the view, or, where the view is input-transparent or does not take touch,
+	// to the nearest view around it that does.
+	static VisualElement HitTest(VisualElement view)
+	{
+		for (Element? element = view; element is not null; element = element.Parent)
+		{
+			if (element is VisualElement { InputTransparent: false } target
+				&& (target.Behaviors.OfType<TouchBehavior>().Any() || (target as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().Any() is true))
+			{
+				return target;
+			}
+		}
+
+		throw new HostException($"nothing at the {view.GetType().Name} takes a touch");
+	}
+
+	void Touch(string reference, Action<TouchBehavior> deliver)
+	{
+		var target = HitTest(Find<VisualElement>(reference));
+		var behaviors = target.Behaviors.OfType<TouchBehavior>().ToList();
+		if (behaviors.Count is 0)
+		{
+			throw new HostException($"the {target.GetType().Name} has no touch behavior");
+		}
+
+		behaviors.ForEach(deliver);
+	}
+
 	void Tap(View view)
 	{
-		var taps = view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
-		if (taps.Count is 0)
+		var target = HitTest(view);
+		foreach (var behavior in target.Behaviors.OfType<TouchBehavior>())
 		{
-			throw new HostException($"nothing on the {view.GetType().Name} takes a tap");
+			behavior.HandleTouch(TouchStatus.Started);
+			behavior.HandleTouch(TouchStatus.Completed);
 		}
 
 		// The platform's gesture code raises a tap through this internal member.
 		var sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.NonPublic | BindingFlags.Instance)!;
-		foreach (var tap in taps)
+		foreach (var tap in (target as View)?.GestureRecognizers.OfType<TapGestureRecognizer>() ?? [])
 		{
-			sendTapped.Invoke(tap, [view, null]);
+			sendTapped.Invoke(tap, [target, null]);
 		}
 	}
 

@@ -14,4 +14,5 @@ public sealed class BehaviorsGalleryViewModel() : BaseGalleryViewModel(
 	SectionModel.Create<SelectAllTextBehaviorViewModel>(nameof(SelectAllTextBehavior), "A behavior that selects all of an entry's text when it gets the focus."),
 	SectionModel.Create<SetFocusOnEntryCompletedBehaviorViewModel>(nameof(SetFocusOnEntryCompletedBehavior), "An attached property that moves the focus on when an entry is completed."),
 	SectionModel.Create<TextValidationBehaviorViewModel>(nameof(TextValidationBehavior), "A behavior that styles an entry by whether its text matches a pattern."),
+	SectionModel.Create<TouchBehaviorViewModel>(nameof(TouchBehavior), "A behavior that makes a view react to touch, hover and long press."),
 ]);
