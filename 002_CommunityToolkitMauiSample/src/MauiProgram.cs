@@ -1,3 +1,4 @@
+using CommunityToolkit.Maui.Sample.Models;
 using CommunityToolkit.Maui.Sample.Pages;
 using CommunityToolkit.Maui.Sample.Pages.Behaviors;
 using CommunityToolkit.Maui.Sample.Pages.Converters;
@@ -23,6 +24,7 @@ public static class MauiProgram
 
 		builder.Services.AddSingleton<AppShell>();
 		builder.Services.AddSingleton(DeviceInfo.Current);
+		builder.Services.AddSingleton<PopupSizeConstants>();
 
 		RegisterViewsAndViewModels(builder.Services);
 
@@ -73,6 +75,12 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<SelectedItemEventArgsConverterPage, SelectedItemEventArgsConverterViewModel>();
 		services.AddTransientWithShellRoute<TextCaseConverterPage, TextCaseConverterViewModel>();
 		services.AddTransientWithShellRoute<VariableMultiValueConverterPage, VariableMultiValueConverterViewModel>();
+
+		// Views
+		services.AddTransientWithShellRoute<PopupPositionPage, PopupPositionViewModel>();
+		services.AddTransientWithShellRoute<PopupsPage, PopupsViewModel>();
+		services.AddTransientWithShellRoute<PopupSizingIssuesPage, PopupSizingIssuesViewModel>();
+		services.AddTransientWithShellRoute<StylePopupPage, StylePopupViewModel>();
 	}
 
 	static void AddTransientWithShellRoute<TPage, TViewModel>(this IServiceCollection services)

@@ -8,6 +8,7 @@ using System.Reflection;
 using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Sample;
 using CommunityToolkit.Maui.Sample.ViewModels;
+using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Dispatching;
 
 namespace MauiHost;
@@ -40,6 +41,7 @@ public sealed class AppHost : IDisposable
 		pick REF INDEX       pick a Picker's item
 		set REF VALUE        set a Slider's or Stepper's value, or a DatePicker's date (yyyy-MM-dd)
 		select REF INDEX     select (tap) a CollectionView's or ListView's item
+		dismiss              tap outside of the open popup
 		quit                 stop
 		""";
 
@@ -100,6 +102,7 @@ public sealed class AppHost : IDisposable
 			["pick"] = args => Pick(Find<Picker>(args[0]), ParseInt(args[1])),
 			["set"] = args => SetValue(Find<View>(args[0]), args[1]),
 			["select"] = args => Select(Find<View>(args[0]), ParseInt(args[1])),
+			["dismiss"] = _ => Dismiss(),
 		};
 	}
 
@@ -146,7 +149,7 @@ public sealed class AppHost : IDisposable
 			}
 
 			var args = words.Skip(1).ToArray();
-			if (args.Length is 0 && words[0] is not ("help" or "routes" or "back" or "show"))
+			if (args.Length is 0 && words[0] is not ("help" or "routes" or "back" or "show" or "dismiss"))
 			{
 				throw new HostException($"'{words[0]}' needs more (type help)");
 			}
@@ -172,15 +175,18 @@ public sealed class AppHost : IDisposable
 		+ viewTree.Write(CurrentPage);
 
 	/// <summary>
-	/// The view that a REF names on the current page.
+	/// The view that a REF names on the current page. While a popup is open it covers the page: only its views can be reached.
 	/// </summary>
-	public T Find<T>(string reference) where T : Element =>
-		viewTree.Find(CurrentPage, reference) switch
+	public T Find<T>(string reference) where T : Element
+	{
+		var element = viewTree.Find(CurrentPage, reference) ?? throw new HostException($"no view '{reference}' on this page");
+		if (OpenPopup is { } popup && !IsWithin(element, popup))
 		{
-			T element => element,
-			null => throw new HostException($"no view '{reference}' on this page"),
-			var other => throw new HostException($"'{reference}' is a {other.GetType().Name}, not a {typeof(T).Name}")
-		};
+			throw new HostException($"'{reference}' is covered by the open popup (dismiss it first)");
+		}
+
+		return element as T ?? throw new HostException($"'{reference}' is a {element.GetType().Name}, not a {typeof(T).Name}");
+	}
 
 	public void Dispose()
 	{
@@ -262,6 +268,19 @@ public sealed class AppHost : IDisposable
 		foreach (var tap in (target as View)?.GestureRecognizers.OfType<TapGestureRecognizer>() ?? [])
 		{
 			sendTapped.Invoke(tap, [target, null]);
+		}
+	}
+
+	static bool IsWithin(Element element, Element ancestor) => element == ancestor || (element.Parent is { } parent && IsWithin(parent, ancestor));
+
+	Popup? OpenPopup => ((IVisualTreeElement)CurrentPage).GetVisualChildren().OfType<Popup>().LastOrDefault();
+
+	void Dismiss()
+	{
+		var popup = OpenPopup ?? throw new HostException("no popup is open");
+		if (!popup.HandleTapOutside())
+		{
+			Write("the popup stays open: a tap outside of it does not dismiss it");
 		}
 	}
 

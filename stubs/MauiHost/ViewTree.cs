@@ -2,6 +2,7 @@
 using System.Collections;
 using System.Globalization;
 using System.Reflection;
+using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls.Shapes;
 
 namespace MauiHost;
@@ -162,9 +163,22 @@ public sealed class ViewTree
 			text.Append(" Items=[").Append(string.Join(", ", picker.Items)).Append(']');
 		}
 
+		if (element is Popup popup)
+		{
+			text.Append($" Size={Format(popup.Size)} HorizontalOptions={Format(popup.HorizontalOptions)} VerticalOptions={Format(popup.VerticalOptions)}")
+				.Append($" Padding={Format(popup.Padding)} Margin={Format(popup.Margin)} CanBeDismissedByTappingOutsideOfPopup={popup.CanBeDismissedByTappingOutsideOfPopup}");
+		}
+
 		foreach (var behavior in (element as VisualElement)?.Behaviors ?? [])
 		{
 			text.Append(" +").Append(behavior.GetType().Name.Split('`')[0]);
+			var values = behavior.GetType().GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)
+				.Select(field => field.GetValue(null)).OfType<BindableProperty>()
+				.Where(property => property.PropertyName != nameof(BindableObject.BindingContext) && behavior.IsSet(property))
+				.Select(property => (property.PropertyName, Value: behavior.GetValue(property)))
+				.Where(property => property.Value is string or Color or double or bool or char or Enum)
+				.Select(property => $"{property.PropertyName}={Format(property.Value)}");
+			text.Append('(').Append(string.Join(", ", values)).Append(')');
 		}
 
 		return text.ToString();

@@ -20,6 +20,23 @@ public class Popup : ContentView
 	/// </summary>
 	public static readonly BindableProperty CanBeDismissedByTappingOutsideOfPopupProperty = BindableProperty.Create(nameof(CanBeDismissedByTappingOutsideOfPopup), typeof(bool), typeof(Popup), true);
 
+	TaskCompletionSource<object?>? closing;
+
+	/// <summary>
+	/// Raised when the popup is shown.
+	/// </summary>
+	public event EventHandler? Opened;
+
+	/// <summary>
+	/// Raised when the popup is closed.
+	/// </summary>
+	public event EventHandler<PopupClosedEventArgs>? Closed;
+
+	/// <summary>
+	/// Whether the popup is shown.
+	/// </summary>
+	public bool IsOpen => closing is not null;
+
 	/// <summary>
 	/// The size of the popup; a zero size fits its content.
 	/// </summary>
@@ -45,5 +62,49 @@ public class Popup : ContentView
 	{
 		get => (bool)GetValue(CanBeDismissedByTappingOutsideOfPopupProperty);
 		set => SetValue(CanBeDismissedByTappingOutsideOfPopupProperty, value);
+	}
+
+	/// <summary>
+	/// Closes the popup with a result.
+	/// </summary>
+	/// <param name="result">What the one who showed the popup gets back.</param>
+	public void Close(object? result = null) => Close(result, false);
+
+	/// <summary>
+	/// A tap outside of the popup, as the platform reports it: the popup closes, with no result, when <see cref="CanBeDismissedByTappingOutsideOfPopup"/>.
+	/// </summary>
+	/// <returns>Whether the popup closed.</returns>
+	public bool HandleTapOutside()
+	{
+		if (!IsOpen || !CanBeDismissedByTappingOutsideOfPopup)
+		{
+			return false;
+		}
+
+		Close(null, true);
+		return true;
+	}
+
+	internal Task<object?> Open(Page page)
+	{
+		if (IsOpen)
+		{
+			throw new InvalidOperationException("The popup is open already.");
+		}
+
+		closing = new TaskCompletionSource<object?>();
+		// As a child of the page, the popup takes its styles and resources from the page and the app.
+		page.AddLogicalChild(this);
+		Opened?.Invoke(this, EventArgs.Empty);
+		return closing.Task;
+	}
+
+	void Close(object? result, bool wasDismissedByTappingOutsideOfPopup)
+	{
+		var closed = closing ?? throw new InvalidOperationException("The popup is not open.");
+		closing = null;
+		(Parent as Element)?.RemoveLogicalChild(this);
+		Closed?.Invoke(this, new PopupClosedEventArgs(result, wasDismissedByTappingOutsideOfPopup));
+		closed.SetResult(result);
 	}
 }
