@@ -5,6 +5,7 @@ using CommunityToolkit.Maui.Sample.Pages.Converters;
 using CommunityToolkit.Maui.Sample.Pages.Views;
 using CommunityToolkit.Maui.Sample.ViewModels.Behaviors;
 using CommunityToolkit.Maui.Sample.ViewModels.Views;
+using CommunityToolkit.Maui.Sample.ViewModels.Views.AvatarView;
 
 namespace CommunityToolkit.Maui.Sample;
 
@@ -77,6 +78,11 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<VariableMultiValueConverterPage, VariableMultiValueConverterViewModel>();
 
 		// Views
+		services.AddTransientWithShellRoute<AvatarViewBordersPage, AvatarViewBordersViewModel>();
+		services.AddTransientWithShellRoute<AvatarViewDayOfWeekPage, AvatarViewDayOfWeekViewModel>();
+		services.AddTransientWithShellRoute<AvatarViewImagesPage, AvatarViewImagesViewModel>();
+		services.AddTransientWithShellRoute<AvatarViewShapesPage, AvatarViewShapesViewModel>();
+		services.AddTransientWithShellRoute<AvatarViewSizesPage, AvatarViewSizesViewModel>();
 		services.AddTransientWithShellRoute<PopupPositionPage, PopupPositionViewModel>();
 		services.AddTransientWithShellRoute<PopupsPage, PopupsViewModel>();
 		services.AddTransientWithShellRoute<PopupSizingIssuesPage, PopupSizingIssuesViewModel>();

@@ -18,8 +18,11 @@ public sealed class ViewTree
 		"Title", "Text", "Placeholder", "IsToggled", "IsChecked", "Value", "Minimum", "Maximum", "Date", "SelectedIndex", "SelectedItem",
 		"IsVisible", "IsEnabled", "InputTransparent", "IsFocused", "CursorPosition", "SelectionLength", "Color", "BackgroundColor", "Background",
 		"TextColor", "Stroke", "StrokeThickness", "StrokeShape", "Scale", "Opacity", "Rotation", "Source", "IsRunning", "Progress",
-		"WidthRequest", "HeightRequest", "FontSize", "FontAttributes"
+		"WidthRequest", "HeightRequest", "FontSize", "FontAttributes", "ImageSource", "BorderColor", "BorderWidth", "CornerRadius"
 	];
+
+	// Shown whenever a value was given, even the default one.
+	static readonly string[] shownWhenSet = ["IsToggled", "IsChecked", "StrokeThickness", "BorderWidth"];
 
 	static readonly Dictionary<Color, string> colorNames = typeof(Colors).GetFields(BindingFlags.Public | BindingFlags.Static)
 		.Where(field => field.FieldType == typeof(Color))
@@ -125,6 +128,7 @@ public sealed class ViewTree
 	{
 		ItemsView or ListView => GetItemViews(element),
 		ViewCell viewCell => viewCell.View is null ? [] : [viewCell.View],
+		Border border => ((IVisualTreeElement)border).GetVisualChildren().OfType<Element>().Where(child => child != border.StrokeShape),
 		IVisualTreeElement visual => visual.GetVisualChildren().OfType<Element>(),
 		_ => []
 	};
@@ -147,7 +151,7 @@ public sealed class ViewTree
 			}
 
 			var value = element.GetValue(property);
-			if (element.IsSet(property) && !Equals(value, property.DefaultValue) && value is not double.NaN and not < 0d)
+			if (element.IsSet(property) && (!Equals(value, property.DefaultValue) || shownWhenSet.Contains(name)) && value is not double.NaN and not < 0d)
 			{
 				text.Append(' ').Append(name).Append('=').Append(Format(value));
 			}
