@@ -26,6 +26,7 @@ public static class MauiProgram
 		builder.Services.AddSingleton<AppShell>();
 		builder.Services.AddSingleton(DeviceInfo.Current);
 		builder.Services.AddSingleton<PopupSizeConstants>();
+		builder.Services.AddSingleton(FileSystem.Current);
 
 		RegisterViewsAndViewModels(builder.Services);
 
@@ -83,6 +84,8 @@ public static class MauiProgram
 		services.AddTransientWithShellRoute<AvatarViewImagesPage, AvatarViewImagesViewModel>();
 		services.AddTransientWithShellRoute<AvatarViewShapesPage, AvatarViewShapesViewModel>();
 		services.AddTransientWithShellRoute<AvatarViewSizesPage, AvatarViewSizesViewModel>();
+		services.AddTransientWithShellRoute<CameraViewPage, CameraViewViewModel>();
+		services.AddTransientWithShellRoute<MediaElementCollectionViewPage, MediaElementCollectionViewViewModel>();
 		services.AddTransientWithShellRoute<PopupPositionPage, PopupPositionViewModel>();
 		services.AddTransientWithShellRoute<PopupsPage, PopupsViewModel>();
 		services.AddTransientWithShellRoute<PopupSizingIssuesPage, PopupSizingIssuesViewModel>();

@@ -6,6 +6,7 @@ using Switch = Microsoft.Maui.Controls.Switch;
 using System.Globalization;
 using System.Reflection;
 using CommunityToolkit.Maui.Behaviors;
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Maui.Sample;
 using CommunityToolkit.Maui.Sample.ViewModels;
 using CommunityToolkit.Maui.Views;
@@ -16,7 +17,7 @@ namespace MauiHost;
 /// <summary>
 /// The app as this host runs it. Tests drive pages through the same commands.
 /// </summary>
-public sealed class AppHost : IDisposable
+public sealed class AppHost : IPlatformApplication, IDisposable
 {
 	/// <summary>
 	/// The commands, with what each takes. A REF is <c>Type#n</c>, the n-th view of that type as <c>show</c> lists them, or an x:Name.
@@ -51,6 +52,8 @@ public sealed class AppHost : IDisposable
 	readonly TraceListener traceListener;
 	readonly Dictionary<string, Action<string[]>> commands;
 	readonly ViewTree viewTree = new();
+	readonly MauiContext mauiContext;
+	readonly HashSet<Page> loadedPages = [];
 	VisualElement? focusedElement;
 
 	/// <summary>
@@ -65,16 +68,25 @@ public sealed class AppHost : IDisposable
 		traceListener = new TextWriterTraceListener(traceText);
 		Trace.Listeners.Add(traceListener);
 
-		var mauiApp = MauiProgram.CreateMauiApp(builder => addServices?.Invoke(builder));
+		var mauiApp = MauiProgram.CreateMauiApp(builder =>
+		{
+			// The device's file system and camera.
+			builder.Services.AddSingleton<IFileSystem, HostFileSystem>();
+			builder.Services.AddSingleton<HostCamera>();
+			builder.Services.AddSingleton<ICameraProvider>(services => services.GetRequiredService<HostCamera>());
+			addServices?.Invoke(builder);
+		});
 		Services = mauiApp.Services;
+		IPlatformApplication.Current = this;
 
-		var application = Services.GetRequiredService<IApplication>();
-		((Element)application).DescendantAdded += HandleDescendantAdded;
-		Window = (Window)application.CreateWindow(null);
+		Application = Services.GetRequiredService<IApplication>();
+		((Element)Application).DescendantAdded += HandleDescendantAdded;
+		Window = (Window)Application.CreateWindow(null);
+		mauiContext = new MauiContext(Services);
 		var handler = new HostWindowHandler();
-		handler.SetMauiContext(new MauiContext(Services));
+		handler.SetMauiContext(mauiContext);
 		Window.Handler = handler;
-		Dispatcher.Run(idle);
+		Settle();
 
 		commands = new()
 		{
@@ -117,6 +129,11 @@ public sealed class AppHost : IDisposable
 	public IServiceProvider Services { get; }
 
 	/// <summary>
+	/// The app.
+	/// </summary>
+	public IApplication Application { get; }
+
+	/// <summary>
 	/// The app's window.
 	/// </summary>
 	public Window Window { get; }
@@ -155,7 +172,7 @@ public sealed class AppHost : IDisposable
 			}
 
 			command(words[0] is "type" ? SplitOnce(commandLine.TrimStart()[4..]) : args);
-			Dispatcher.Run(idle);
+			Settle();
 		}
 		catch (HostException exception)
 		{
@@ -190,8 +207,35 @@ public sealed class AppHost : IDisposable
 
 	public void Dispose()
 	{
+		if (IPlatformApplication.Current == this)
+		{
+			IPlatformApplication.Current = null;
+		}
+
+
 		Trace.Listeners.Remove(traceListener);
 		traceListener.Dispose();
+	}
+
+	// Runs what is queued, then does what a platform does for the page on screen: it is loaded once, and its camera views
+	// get their handlers, which hold the camera until the page disconnects them.
+	void Settle()
+	{
+		Dispatcher.Run(idle);
+		var page = CurrentPage;
+		if (loadedPages.Add(page))
+		{
+			typeof(VisualElement).GetMethod("SendLoaded", BindingFlags.NonPublic | BindingFlags.Instance, Type.EmptyTypes)!.Invoke(page, null);
+		}
+
+		foreach (var cameraView in viewTree.Walk(page).Select(node => node.Element).OfType<CameraView>().Where(cameraView => cameraView.Handler is null))
+		{
+			var handler = new HostCamera.Handler(Services.GetRequiredService<HostCamera>());
+			handler.SetMauiContext(mauiContext);
+			cameraView.Handler = handler;
+		}
+
+		Dispatcher.Run(idle);
 	}
 
 	void Write(string text)

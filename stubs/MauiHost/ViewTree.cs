@@ -18,11 +18,12 @@ public sealed class ViewTree
 		"Title", "Text", "Placeholder", "IsToggled", "IsChecked", "Value", "Minimum", "Maximum", "Date", "SelectedIndex", "SelectedItem",
 		"IsVisible", "IsEnabled", "InputTransparent", "IsFocused", "CursorPosition", "SelectionLength", "Color", "BackgroundColor", "Background",
 		"TextColor", "Stroke", "StrokeThickness", "StrokeShape", "Scale", "Opacity", "Rotation", "Source", "IsRunning", "Progress",
-		"WidthRequest", "HeightRequest", "FontSize", "FontAttributes", "ImageSource", "BorderColor", "BorderWidth", "CornerRadius"
+		"WidthRequest", "HeightRequest", "FontSize", "FontAttributes", "ImageSource", "BorderColor", "BorderWidth", "CornerRadius",
+		"CameraFlashMode", "ZoomFactor", "ImageCaptureResolution", "SelectedCamera", "ShouldAutoPlay", "ShouldShowPlaybackControls"
 	];
 
 	// Shown whenever a value was given, even the default one.
-	static readonly string[] shownWhenSet = ["IsToggled", "IsChecked", "StrokeThickness", "BorderWidth"];
+	static readonly string[] shownWhenSet = ["IsToggled", "IsChecked", "StrokeThickness", "BorderWidth", "ShouldAutoPlay", "ShouldShowPlaybackControls"];
 
 	static readonly Dictionary<Color, string> colorNames = typeof(Colors).GetFields(BindingFlags.Public | BindingFlags.Static)
 		.Where(field => field.FieldType == typeof(Color))
@@ -171,6 +172,13 @@ public sealed class ViewTree
 		{
 			text.Append($" Size={Format(popup.Size)} HorizontalOptions={Format(popup.HorizontalOptions)} VerticalOptions={Format(popup.VerticalOptions)}")
 				.Append($" Padding={Format(popup.Padding)} Margin={Format(popup.Margin)} CanBeDismissedByTappingOutsideOfPopup={popup.CanBeDismissedByTappingOutsideOfPopup}");
+		}
+
+		if (element is CameraView cameraView)
+		{
+			text.Append(cameraView.Handler is HostCamera.Handler { Camera: var camera }
+				? $" camera: connected{(camera.IsPreviewing ? ", previewing" : "")}"
+				: " camera: none");
 		}
 
 		foreach (var behavior in (element as VisualElement)?.Behaviors ?? [])
