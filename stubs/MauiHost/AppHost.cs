@@ -253,9 +253,10 @@ public sealed class AppHost : IPlatformApplication, IDisposable
 		{
 			Write($"//{item.Route}");
 			var gallery = ((IShellContentController)item.CurrentItem.CurrentItem).GetOrCreateContent();
-			foreach (var section in (gallery.BindingContext as BaseGalleryViewModel)?.Items ?? [])
+			var sections = (gallery.BindingContext as BaseGalleryViewModel)?.Items ?? [];
+			for (var index = 0; index < sections.Count; index++)
 			{
-				Write($"  {AppShell.GetPageRoute(section.ViewModelType)}");
+				Write($"  {AppShell.GetPageRoute(sections[index].ViewModelType)} (item {index})");
 			}
 		}
 	}
