@@ -47,20 +47,12 @@ public sealed class HostDispatcher : SynchronizationContext, IDispatcher, IDispa
 	/// <summary>
 	/// Runs queued work until <paramref name="isDone"/> holds, or until nothing has been queued for <paramref name="idle"/>.
 	/// </summary>
-	/// <returns>Whether <paramref name="isDone"/> held.</returns>
-	public bool Run(TimeSpan idle, Func<bool>? isDone = null)
+	public void Run(TimeSpan idle, Func<bool>? isDone = null)
 	{
-		while (isDone?.Invoke() is not true)
+		while (isDone?.Invoke() is not true && queue.TryTake(out var action, idle))
 		{
-			if (!queue.TryTake(out var action, idle))
-			{
-				return isDone is null;
-			}
-
 			action();
 		}
-
-		return true;
 	}
 
 	sealed class HostDispatcherTimer(HostDispatcher dispatcher) : IDispatcherTimer

@@ -114,12 +114,10 @@ public class PopupTests
 		Assert.True(refusing.IsOpen);
 
 		var dismissable = new Popup();
-		PopupClosedEventArgs? closed = null;
-		dismissable.Closed += (_, args) => closed = args;
 		var result = page.ShowPopupAsync(dismissable);
 		Assert.True(dismissable.HandleTapOutside());
 		Assert.Null(await result);
-		Assert.True(closed?.WasDismissedByTappingOutsideOfPopup);
+		Assert.False(dismissable.IsOpen);
 		Assert.False(dismissable.HandleTapOutside());
 	}
 }

@@ -28,11 +28,6 @@ public class Popup : ContentView
 	public event EventHandler? Opened;
 
 	/// <summary>
-	/// Raised when the popup is closed.
-	/// </summary>
-	public event EventHandler<PopupClosedEventArgs>? Closed;
-
-	/// <summary>
 	/// Whether the popup is shown.
 	/// </summary>
 	public bool IsOpen => closing is not null;
@@ -68,7 +63,13 @@ public class Popup : ContentView
 	/// Closes the popup with a result.
 	/// </summary>
 	/// <param name="result">What the one who showed the popup gets back.</param>
-	public void Close(object? result = null) => Close(result, false);
+	public void Close(object? result = null)
+	{
+		var closed = closing ?? throw new InvalidOperationException("The popup is not open.");
+		closing = null;
+		(Parent as Element)?.RemoveLogicalChild(this);
+		closed.SetResult(result);
+	}
 
 	/// <summary>
 	/// A tap outside of the popup, as the platform reports it: the popup closes, with no result, when <see cref="CanBeDismissedByTappingOutsideOfPopup"/>.
@@ -81,7 +82,7 @@ public class Popup : ContentView
 			return false;
 		}
 
-		Close(null, true);
+		Close();
 		return true;
 	}
 
@@ -97,14 +98,5 @@ public class Popup : ContentView
 		page.AddLogicalChild(this);
 		Opened?.Invoke(this, EventArgs.Empty);
 		return closing.Task;
-	}
-
-	void Close(object? result, bool wasDismissedByTappingOutsideOfPopup)
-	{
-		var closed = closing ?? throw new InvalidOperationException("The popup is not open.");
-		closing = null;
-		(Parent as Element)?.RemoveLogicalChild(this);
-		Closed?.Invoke(this, new PopupClosedEventArgs(result, wasDismissedByTappingOutsideOfPopup));
-		closed.SetResult(result);
 	}
 }
