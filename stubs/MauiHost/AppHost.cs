@@ -2,7 +2,6 @@
 // MauiProgram, answers what a platform answers (dispatcher, window handler, focus), shows the screen as text and
 // takes taps and typing as commands.
 using System.Diagnostics;
-using Switch = Microsoft.Maui.Controls.Switch;
 using System.Globalization;
 using System.Reflection;
 using CommunityToolkit.Maui.Behaviors;
@@ -11,6 +10,7 @@ using CommunityToolkit.Maui.Sample;
 using CommunityToolkit.Maui.Sample.ViewModels;
 using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Dispatching;
+using Switch = Microsoft.Maui.Controls.Switch;
 
 namespace MauiHost;
 
@@ -59,8 +59,7 @@ public sealed class AppHost : IPlatformApplication, IDisposable
 	/// <summary>
 	/// Starts the app: the dispatcher first, then the app through <see cref="MauiProgram"/>, then its window.
 	/// </summary>
-	/// <param name="addServices">Adds services to the app's builder before it is built, after the host's own.</param>
-	public AppHost(Action<MauiAppBuilder>? addServices = null)
+	public AppHost()
 	{
 		SynchronizationContext.SetSynchronizationContext(Dispatcher);
 		DispatcherProvider.SetCurrent(Dispatcher);
@@ -74,7 +73,6 @@ public sealed class AppHost : IPlatformApplication, IDisposable
 			builder.Services.AddSingleton<IFileSystem, HostFileSystem>();
 			builder.Services.AddSingleton<HostCamera>();
 			builder.Services.AddSingleton<ICameraProvider>(services => services.GetRequiredService<HostCamera>());
-			addServices?.Invoke(builder);
 		});
 		Services = mauiApp.Services;
 		IPlatformApplication.Current = this;
