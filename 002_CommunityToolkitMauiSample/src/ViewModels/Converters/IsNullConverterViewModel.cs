@@ -1,19 +1,6 @@
 namespace CommunityToolkit.Maui.Sample.ViewModels.Converters;
 
 /// <summary>
-/// The view model of the IsNullConverter page: each property keeps its type's default value.
+/// The view model of the IsNullConverter page.
 /// </summary>
-public sealed class IsNullConverterViewModel : BaseViewModel
-{
-	/// <summary>An <see cref="int"/>, never null.</summary>
-	public int IntCheck { get; }
-
-	/// <summary>A list, null by default.</summary>
-	public List<string>? ListCheck { get; }
-
-	/// <summary>A string, null by default.</summary>
-	public string? StringCheck { get; }
-
-	/// <summary>An object, null by default.</summary>
-	public object? ObjectCheck { get; }
-}
+public sealed class IsNullConverterViewModel : NullCheckConverterViewModel;
