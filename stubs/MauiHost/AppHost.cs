@@ -138,8 +138,8 @@ public sealed class AppHost : IPlatformApplication, IDisposable
 
 	/// <summary>
 	/// The page on screen.
-	/// </summary>
 	/// The shell builds a gallery's page when a renderer first asks for it, as this does.
+	/// </summary>
 	public Page CurrentPage => Window.Page is Shell shell
 		? shell.CurrentPage ?? ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent()
 		: Window.Page!;
@@ -203,13 +203,13 @@ public sealed class AppHost : IPlatformApplication, IDisposable
 		return element as T ?? throw new HostException($"'{reference}' is a {element.GetType().Name}, not a {typeof(T).Name}");
 	}
 
+	/// <inheritdoc/>
 	public void Dispose()
 	{
 		if (IPlatformApplication.Current == this)
 		{
 			IPlatformApplication.Current = null;
 		}
-
 
 		Trace.Listeners.Remove(traceListener);
 		traceListener.Dispose();

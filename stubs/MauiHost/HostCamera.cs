@@ -15,14 +15,20 @@ public sealed class HostCamera : ICameraProvider
 {
 	static readonly CameraInfo camera = new("MauiHost Camera", [new Size(640, 480), new Size(1280, 720)], 1, 5, true);
 
+	/// <inheritdoc/>
 	public IReadOnlyList<CameraInfo>? AvailableCameras { get; private set; }
 
-	/// <summary>Whether a CameraView holds the camera.</summary>
+	/// <summary>
+	/// Whether a CameraView holds the camera.
+	/// </summary>
 	public bool IsConnected { get; private set; }
 
-	/// <summary>Whether the camera shows what it sees.</summary>
+	/// <summary>
+	/// Whether the camera shows what it sees.
+	/// </summary>
 	public bool IsPreviewing { get; private set; }
 
+	/// <inheritdoc/>
 	public ValueTask RefreshAvailableCameras(CancellationToken token)
 	{
 		token.ThrowIfCancellationRequested();
@@ -30,6 +36,7 @@ public sealed class HostCamera : ICameraProvider
 		return ValueTask.CompletedTask;
 	}
 
+	/// <inheritdoc/>
 	public ValueTask StartCameraPreview(CameraInfo camera, CancellationToken token)
 	{
 		token.ThrowIfCancellationRequested();
@@ -37,8 +44,10 @@ public sealed class HostCamera : ICameraProvider
 		return ValueTask.CompletedTask;
 	}
 
+	/// <inheritdoc/>
 	public void StopCameraPreview() => IsPreviewing = false;
 
+	/// <inheritdoc/>
 	public ValueTask<Stream> CaptureImage(CameraInfo camera, Size resolution, CameraFlashMode flashMode, CancellationToken token)
 	{
 		token.ThrowIfCancellationRequested();
@@ -60,6 +69,9 @@ public sealed class HostCamera : ICameraProvider
 	/// </summary>
 	public sealed class Handler(HostCamera camera) : ViewHandler<CameraView, object>(new PropertyMapper<CameraView, Handler>())
 	{
+		/// <summary>
+		/// The camera that the handler holds.
+		/// </summary>
 		public HostCamera Camera { get; } = camera;
 
 		protected override object CreatePlatformView() => new();

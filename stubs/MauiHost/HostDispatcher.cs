@@ -12,26 +12,33 @@ public sealed class HostDispatcher : SynchronizationContext, IDispatcher, IDispa
 	readonly BlockingCollection<Action> queue = [];
 	readonly int threadId = Environment.CurrentManagedThreadId;
 
+	/// <inheritdoc/>
 	public bool IsDispatchRequired => Environment.CurrentManagedThreadId != threadId;
 
+	/// <inheritdoc/>
 	public IDispatcher? GetForCurrentThread() => this;
 
+	/// <inheritdoc/>
 	public bool Dispatch(Action action)
 	{
 		queue.Add(action);
 		return true;
 	}
 
+	/// <inheritdoc/>
 	public bool DispatchDelayed(TimeSpan delay, Action action)
 	{
 		Task.Delay(delay).ContinueWith(_ => queue.Add(action), TaskScheduler.Default);
 		return true;
 	}
 
+	/// <inheritdoc/>
 	public IDispatcherTimer CreateTimer() => new HostDispatcherTimer(this);
 
+	/// <inheritdoc/>
 	public override void Post(SendOrPostCallback d, object? state) => queue.Add(() => d(state));
 
+	/// <inheritdoc/>
 	public override void Send(SendOrPostCallback d, object? state)
 	{
 		if (IsDispatchRequired)
@@ -42,6 +49,7 @@ public sealed class HostDispatcher : SynchronizationContext, IDispatcher, IDispa
 		d(state);
 	}
 
+	/// <inheritdoc/>
 	public override SynchronizationContext CreateCopy() => this;
 
 	/// <summary>

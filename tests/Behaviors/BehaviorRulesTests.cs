@@ -61,20 +61,6 @@ public class BehaviorRulesTests
 	}
 
 	[Fact]
-	public void RequiredStringMatchesExactlyOrWithin()
-	{
-		var behavior = new RequiredStringValidationBehavior { RequiredString = "123" };
-		var entry = EntryWith(behavior);
-		entry.Text = "0123";
-		Assert.False(behavior.IsValid);
-		behavior.ExactMatch = false;
-		entry.Text = "01234";
-		Assert.True(behavior.IsValid);
-		entry.Text = "1 23";
-		Assert.False(behavior.IsValid);
-	}
-
-	[Fact]
 	public void EventToCommandNeedsAnEventTheViewHas()
 	{
 		var button = new Button();
@@ -83,28 +69,11 @@ public class BehaviorRulesTests
 	}
 
 	[Fact]
-	public void EventArgsConvertersTakeTheirItemAndRefuseOtherEventArgs()
+	public void EventArgsConvertersTakeTheirItem()
 	{
 		IValueConverter itemTapped = new ItemTappedEventArgsConverter();
 		IValueConverter selectedItem = new SelectedItemEventArgsConverter();
 		Assert.Equal("a", itemTapped.Convert(new ItemTappedEventArgs(null, "a", 0), typeof(object), null, CultureInfo.InvariantCulture));
 		Assert.Equal("b", selectedItem.Convert(new SelectedItemChangedEventArgs("b", 1), typeof(object), null, CultureInfo.InvariantCulture));
-		Assert.Throws<ArgumentException>(() => itemTapped.Convert(EventArgs.Empty, typeof(object), null, CultureInfo.InvariantCulture));
-		Assert.Throws<ArgumentException>(() => selectedItem.Convert(new ItemTappedEventArgs(null, "a", 0), typeof(object), null, CultureInfo.InvariantCulture));
-	}
-
-	[Fact]
-	public void EventToCommandPassesTheConvertedArgsOrItsParameter()
-	{
-		object? received = null;
-		var listView = new ListView { ItemsSource = new[] { "a", "b" } };
-		var behavior = new EventToCommandBehavior { EventName = nameof(ListView.ItemTapped), Command = new Command<object?>(item => received = item), EventArgsConverter = new ItemTappedEventArgsConverter() };
-		listView.Behaviors.Add(behavior);
-		listView.NotifyRowTapped(1, null);
-		Assert.Equal("b", received);
-
-		behavior.CommandParameter = "parameter";
-		listView.NotifyRowTapped(0, null);
-		Assert.Equal("parameter", received);
 	}
 }

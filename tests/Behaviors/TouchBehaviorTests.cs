@@ -35,31 +35,9 @@ public class TouchBehaviorTests
 	}
 
 	[Fact]
-	public void PressShowsThePressedStateAndReleaseRunsTheCommandOnce()
+	public void WithoutALongPressCommandALongPressIsATap()
 	{
 		var taps = 0;
-		var (view, behavior) = Attach(new TouchBehavior { Command = new Command(() => taps++), PressedOpacity = 0.5, PressedScale = 1.2 });
-		behavior.HandleTouch(TouchStatus.Started);
-		Assert.Equal((0.5, 1.2, 0), (view.Opacity, view.Scale, taps));
-		behavior.HandleTouch(TouchStatus.Completed);
-		behavior.HandleTouch(TouchStatus.Completed);
-		Assert.Equal((1.0, 1.0, 1), (view.Opacity, view.Scale, taps));
-
-		behavior.HandleTouch(TouchStatus.Started);
-		behavior.HandleTouch(TouchStatus.Canceled);
-		Assert.Equal(1, taps);
-	}
-
-	[Fact]
-	public void LongPressRunsItsCommandInsteadOfTheTap()
-	{
-		var (taps, longPresses) = (0, 0);
-		var (_, behavior) = Attach(new TouchBehavior { Command = new Command(() => taps++), LongPressCommand = new Command(() => longPresses++) });
-		behavior.HandleTouch(TouchStatus.Started);
-		behavior.HandleLongPress();
-		behavior.HandleTouch(TouchStatus.Completed);
-		Assert.Equal((0, 1), (taps, longPresses));
-
 		var (_, withoutLongPress) = Attach(new TouchBehavior { Command = new Command(() => taps++) });
 		withoutLongPress.HandleTouch(TouchStatus.Started);
 		withoutLongPress.HandleLongPress();

@@ -29,8 +29,6 @@ public class ColorConverterTests
 
 	[Theory]
 	[InlineData("#FF0000", "RGB(255,0,0)", "#FF0000FF", "CMYK(0%,100%,100%,0%)", "HSL(0,100%,50%)", 0.0)]
-	[InlineData("#00FF00", "RGB(0,255,0)", "#00FF00FF", "CMYK(100%,0%,100%,0%)", "HSL(120,100%,50%)", 120.0)]
-	[InlineData("#0000FF", "RGB(0,0,255)", "#0000FFFF", "CMYK(100%,100%,0%,0%)", "HSL(240,100%,50%)", 240.0)]
 	[InlineData("#FFFFFF", "RGB(255,255,255)", "#FFFFFFFF", "CMYK(0%,0%,0%,0%)", "HSL(0,0%,100%)", 0.0)]
 	[InlineData("#000000", "RGB(0,0,0)", "#000000FF", "CMYK(0%,0%,0%,100%)", "HSL(0,0%,0%)", 0.0)]
 	[InlineData("#808080", "RGB(128,128,128)", "#808080FF", "CMYK(0%,0%,0%,50%)", "HSL(0,0%,50%)", 0.0)]

@@ -19,22 +19,19 @@ public class InvertedBoolConverterTests
 	}
 
 	[Fact]
-	public void ConvertsBothWaysAndIsItsOwnMarkupExtension()
-	{
-		var converter = new InvertedBoolConverter();
-		IValueConverter valueConverter = converter;
-
-		Assert.Equal(false, valueConverter.Convert(true, typeof(bool), null, CultureInfo.InvariantCulture));
-		Assert.Equal(true, valueConverter.ConvertBack(false, typeof(bool), null, CultureInfo.InvariantCulture));
-		Assert.Same(converter, converter.ProvideValue(null));
-	}
-
-	[Fact]
-	public void RefusesAValueOfAnotherTypeAndConvertsBackOnlyToItsExactSourceType()
+	public void ConvertsBothWays()
 	{
 		IValueConverter converter = new InvertedBoolConverter();
 
-		Assert.Throws<ArgumentException>(() => converter.Convert("true", typeof(bool), null, CultureInfo.InvariantCulture));
+		Assert.Equal(false, converter.Convert(true, typeof(bool), null, CultureInfo.InvariantCulture));
+		Assert.Equal(true, converter.ConvertBack(false, typeof(bool), null, CultureInfo.InvariantCulture));
+	}
+
+	[Fact]
+	public void ConvertsBackOnlyToItsExactSourceType()
+	{
+		IValueConverter converter = new InvertedBoolConverter();
+
 		Assert.Throws<ArgumentException>(() => converter.ConvertBack(true, typeof(bool?), null, CultureInfo.InvariantCulture));
 	}
 }

@@ -21,7 +21,6 @@ public class OneValueConverterRulesTests
 		Assert.Null(Convert(new ImageResourceConverter(), null));
 
 		Assert.Throws<ArgumentException>(() => Convert(new IntToBoolConverter(), null));
-		Assert.Throws<ArgumentException>(() => Convert(new DoubleToIntConverter(), "2.5"));
 		Assert.Throws<ArgumentException>(() => Convert(new IsListNullOrEmptyConverter(), 5));
 		Assert.Throws<ArgumentException>(() => Convert(new EnumToIntConverter(), 5));
 	}

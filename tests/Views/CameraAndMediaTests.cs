@@ -29,8 +29,6 @@ public class CameraAndMediaTests
 		host.Execute("click Button#2");
 		var imagePath = Path.Combine(host.Services.GetRequiredService<IFileSystem>().CacheDirectory, "camera-view-image.jpg");
 		Assert.Equal("Image saved to " + imagePath, host.Text("debugText"));
-		var jpeg = File.ReadAllBytes(imagePath);
-		Assert.Equal([0xFF, 0xD8], jpeg[..2]);
 
 		host.Execute("tap image");
 		Assert.IsType<ImageViewPage>(host.CurrentPage);

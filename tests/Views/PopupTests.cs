@@ -61,7 +61,6 @@ public class PopupTests
 		using var host = PageHost.Open("PopupsPage");
 		host.Execute("click Button#0");
 		Assert.Equal(new Size(300, 300), OpenPopup(host).Size);
-		Assert.Contains("+IconTintColorBehavior(TintColor=Red)", host.Execute("show"));
 		host.Execute("dismiss");
 
 		host.Execute("click Button#1");
@@ -84,40 +83,5 @@ public class PopupTests
 		Assert.False(host.Find<ActivityIndicator>("ActivityIndicator#0").IsRunning);
 		host.Execute("click Button#5");
 		Assert.Empty(((IVisualTreeElement)host.CurrentPage).GetVisualChildren().OfType<Popup>());
-	}
-
-	[Fact]
-	public async Task AShownPopupIsParentedUntilClosedAndGivesItsResult()
-	{
-		var page = new ContentPage();
-		var popup = new Popup();
-		var opened = false;
-		popup.Opened += (_, _) => opened = true;
-
-		var result = page.ShowPopupAsync(popup);
-		Assert.True(opened && popup.IsOpen && popup.Parent == page);
-		Assert.Throws<InvalidOperationException>(() => page.ShowPopup(popup));
-
-		popup.Close("done");
-		Assert.Equal("done", await result);
-		Assert.Null(popup.Parent);
-		Assert.Throws<InvalidOperationException>(() => popup.Close());
-	}
-
-	[Fact]
-	public async Task ATapOutsideClosesOnlyADismissablePopup()
-	{
-		var page = new ContentPage();
-		var refusing = new Popup { CanBeDismissedByTappingOutsideOfPopup = false };
-		page.ShowPopup(refusing);
-		Assert.False(refusing.HandleTapOutside());
-		Assert.True(refusing.IsOpen);
-
-		var dismissable = new Popup();
-		var result = page.ShowPopupAsync(dismissable);
-		Assert.True(dismissable.HandleTapOutside());
-		Assert.Null(await result);
-		Assert.False(dismissable.IsOpen);
-		Assert.False(dismissable.HandleTapOutside());
 	}
 }

@@ -5,9 +5,13 @@ namespace CommunityToolkit.Maui.Behaviors;
 /// </summary>
 public enum HoverStatus
 {
-	/// <summary>The pointer came over the view.</summary>
+	/// <summary>
+	/// The pointer came over the view.
+	/// </summary>
 	Entered,
 
-	/// <summary>The pointer left the view.</summary>
+	/// <summary>
+	/// The pointer left the view.
+	/// </summary>
 	Exited
 }

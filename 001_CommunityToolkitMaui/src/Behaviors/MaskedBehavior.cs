@@ -1,3 +1,5 @@
+using System.Text;
+
 namespace CommunityToolkit.Maui.Behaviors;
 
 /// <summary>
@@ -45,7 +47,7 @@ public class MaskedBehavior : Behavior<InputView>
 		}
 
 		var typed = new Queue<char>(text.Where(character => character == UnmaskedCharacter || !Mask.Contains(character)));
-		var masked = new System.Text.StringBuilder();
+		var masked = new StringBuilder();
 		foreach (var maskCharacter in Mask)
 		{
 			if (typed.Count is 0)

@@ -6,18 +6,28 @@ namespace CommunityToolkit.Maui.Behaviors;
 [Flags]
 public enum TextDecorationFlags
 {
-	/// <summary>As it is.</summary>
+	/// <summary>
+	/// As it is.
+	/// </summary>
 	None = 0,
 
-	/// <summary>White space at the start removed.</summary>
+	/// <summary>
+	/// White space at the start removed.
+	/// </summary>
 	TrimStart = 1,
 
-	/// <summary>White space at the end removed.</summary>
+	/// <summary>
+	/// White space at the end removed.
+	/// </summary>
 	TrimEnd = 2,
 
-	/// <summary>White space at both ends removed.</summary>
+	/// <summary>
+	/// White space at both ends removed.
+	/// </summary>
 	Trim = TrimStart | TrimEnd,
 
-	/// <summary>No text taken as empty text.</summary>
+	/// <summary>
+	/// No text taken as empty text.
+	/// </summary>
 	NullToEmpty = 4
 }

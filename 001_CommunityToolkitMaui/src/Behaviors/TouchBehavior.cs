@@ -10,32 +10,50 @@ namespace CommunityToolkit.Maui.Behaviors;
 /// </summary>
 public class TouchBehavior : Behavior<VisualElement>
 {
-	/// <summary>Backing BindableProperty for the <see cref="Command"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="Command"/> property.
+	/// </summary>
 	public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(TouchBehavior));
 
-	/// <summary>Backing BindableProperty for the <see cref="CommandParameter"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="CommandParameter"/> property.
+	/// </summary>
 	public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(TouchBehavior));
 
-	/// <summary>Backing BindableProperty for the <see cref="LongPressCommand"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="LongPressCommand"/> property.
+	/// </summary>
 	public static readonly BindableProperty LongPressCommandProperty = BindableProperty.Create(nameof(LongPressCommand), typeof(ICommand), typeof(TouchBehavior));
 
-	/// <summary>Backing BindableProperty for the <see cref="PressedScale"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="PressedScale"/> property.
+	/// </summary>
 	public static readonly BindableProperty PressedScaleProperty = BindableProperty.Create(nameof(PressedScale), typeof(double), typeof(TouchBehavior), 1.0);
 
-	/// <summary>Backing BindableProperty for the <see cref="PressedOpacity"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="PressedOpacity"/> property.
+	/// </summary>
 	public static readonly BindableProperty PressedOpacityProperty = BindableProperty.Create(nameof(PressedOpacity), typeof(double), typeof(TouchBehavior), 1.0);
 
-	/// <summary>Backing BindableProperty for the <see cref="DefaultBackgroundColor"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="DefaultBackgroundColor"/> property.
+	/// </summary>
 	public static readonly BindableProperty DefaultBackgroundColorProperty = BindableProperty.Create(nameof(DefaultBackgroundColor), typeof(Color), typeof(TouchBehavior),
 		propertyChanged: (bindable, _, _) => ((TouchBehavior)bindable).UpdateVisualState());
 
-	/// <summary>Backing BindableProperty for the <see cref="HoveredBackgroundColor"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="HoveredBackgroundColor"/> property.
+	/// </summary>
 	public static readonly BindableProperty HoveredBackgroundColorProperty = BindableProperty.Create(nameof(HoveredBackgroundColor), typeof(Color), typeof(TouchBehavior));
 
-	/// <summary>Backing BindableProperty for the <see cref="PressedBackgroundColor"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="PressedBackgroundColor"/> property.
+	/// </summary>
 	public static readonly BindableProperty PressedBackgroundColorProperty = BindableProperty.Create(nameof(PressedBackgroundColor), typeof(Color), typeof(TouchBehavior));
 
-	/// <summary>Backing BindableProperty for the <see cref="ShouldMakeChildrenInputTransparent"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="ShouldMakeChildrenInputTransparent"/> property.
+	/// </summary>
 	public static readonly BindableProperty ShouldMakeChildrenInputTransparentProperty = BindableProperty.Create(nameof(ShouldMakeChildrenInputTransparent), typeof(bool), typeof(TouchBehavior), false,
 		propertyChanged: (bindable, _, _) => ((TouchBehavior)bindable).UpdateChildrenInputTransparency());
 
@@ -44,63 +62,81 @@ public class TouchBehavior : Behavior<VisualElement>
 	bool isHovered;
 	bool isLongPressHandled;
 
-	/// <summary>The command a tap runs.</summary>
+	/// <summary>
+	/// The command a tap runs.
+	/// </summary>
 	public ICommand? Command
 	{
 		get => (ICommand?)GetValue(CommandProperty);
 		set => SetValue(CommandProperty, value);
 	}
 
-	/// <summary>The parameter of both commands.</summary>
+	/// <summary>
+	/// The parameter of both commands.
+	/// </summary>
 	public object? CommandParameter
 	{
 		get => GetValue(CommandParameterProperty);
 		set => SetValue(CommandParameterProperty, value);
 	}
 
-	/// <summary>The command a long press runs.</summary>
+	/// <summary>
+	/// The command a long press runs.
+	/// </summary>
 	public ICommand? LongPressCommand
 	{
 		get => (ICommand?)GetValue(LongPressCommandProperty);
 		set => SetValue(LongPressCommandProperty, value);
 	}
 
-	/// <summary>The view's scale while pressed.</summary>
+	/// <summary>
+	/// The view's scale while pressed.
+	/// </summary>
 	public double PressedScale
 	{
 		get => (double)GetValue(PressedScaleProperty);
 		set => SetValue(PressedScaleProperty, value);
 	}
 
-	/// <summary>The view's opacity while pressed.</summary>
+	/// <summary>
+	/// The view's opacity while pressed.
+	/// </summary>
 	public double PressedOpacity
 	{
 		get => (double)GetValue(PressedOpacityProperty);
 		set => SetValue(PressedOpacityProperty, value);
 	}
 
-	/// <summary>The view's background color while neither pressed nor hovered.</summary>
+	/// <summary>
+	/// The view's background color while neither pressed nor hovered.
+	/// </summary>
 	public Color? DefaultBackgroundColor
 	{
 		get => (Color?)GetValue(DefaultBackgroundColorProperty);
 		set => SetValue(DefaultBackgroundColorProperty, value);
 	}
 
-	/// <summary>The view's background color while hovered.</summary>
+	/// <summary>
+	/// The view's background color while hovered.
+	/// </summary>
 	public Color? HoveredBackgroundColor
 	{
 		get => (Color?)GetValue(HoveredBackgroundColorProperty);
 		set => SetValue(HoveredBackgroundColorProperty, value);
 	}
 
-	/// <summary>The view's background color while pressed.</summary>
+	/// <summary>
+	/// The view's background color while pressed.
+	/// </summary>
 	public Color? PressedBackgroundColor
 	{
 		get => (Color?)GetValue(PressedBackgroundColorProperty);
 		set => SetValue(PressedBackgroundColorProperty, value);
 	}
 
-	/// <summary>Whether the view's children let touches through to the view.</summary>
+	/// <summary>
+	/// Whether the view's children let touches through to the view.
+	/// </summary>
 	public bool ShouldMakeChildrenInputTransparent
 	{
 		get => (bool)GetValue(ShouldMakeChildrenInputTransparentProperty);

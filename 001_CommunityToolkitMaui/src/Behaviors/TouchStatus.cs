@@ -5,12 +5,18 @@ namespace CommunityToolkit.Maui.Behaviors;
 /// </summary>
 public enum TouchStatus
 {
-	/// <summary>The finger went down.</summary>
+	/// <summary>
+	/// The finger went down.
+	/// </summary>
 	Started,
 
-	/// <summary>The finger went up on the view.</summary>
+	/// <summary>
+	/// The finger went up on the view.
+	/// </summary>
 	Completed,
 
-	/// <summary>The touch was given up, e.g. the finger left the view.</summary>
+	/// <summary>
+	/// The touch was given up, e.g. the finger left the view.
+	/// </summary>
 	Canceled
 }

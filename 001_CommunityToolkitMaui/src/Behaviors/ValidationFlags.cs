@@ -6,12 +6,18 @@ namespace CommunityToolkit.Maui.Behaviors;
 [Flags]
 public enum ValidationFlags
 {
-	/// <summary>Only when asked to.</summary>
+	/// <summary>
+	/// Only when asked to.
+	/// </summary>
 	None = 0,
 
-	/// <summary>When it is attached to its view.</summary>
+	/// <summary>
+	/// When it is attached to its view.
+	/// </summary>
 	ValidateOnAttaching = 1,
 
-	/// <summary>Whenever the text changes.</summary>
+	/// <summary>
+	/// Whenever the text changes.
+	/// </summary>
 	ValidateOnValueChanged = 2
 }

@@ -72,22 +72,34 @@ public abstract class CompareConverter<TValue, TReturnObject> : BaseConverter<TV
 	/// </summary>
 	public enum OperatorType
 	{
-		/// <summary>Not equal.</summary>
+		/// <summary>
+		/// Not equal.
+		/// </summary>
 		NotEqual,
 
-		/// <summary>Smaller.</summary>
+		/// <summary>
+		/// Smaller.
+		/// </summary>
 		Smaller,
 
-		/// <summary>Smaller or equal.</summary>
+		/// <summary>
+		/// Smaller or equal.
+		/// </summary>
 		SmallerOrEqual,
 
-		/// <summary>Equal.</summary>
+		/// <summary>
+		/// Equal.
+		/// </summary>
 		Equal,
 
-		/// <summary>Greater.</summary>
+		/// <summary>
+		/// Greater.
+		/// </summary>
 		Greater,
 
-		/// <summary>Greater or equal.</summary>
+		/// <summary>
+		/// Greater or equal.
+		/// </summary>
 		GreaterOrEqual
 	}
 }

@@ -5,12 +5,18 @@ namespace CommunityToolkit.Maui.Converters;
 /// </summary>
 public enum TextCaseType
 {
-	/// <summary>The text is left as it is.</summary>
+	/// <summary>
+	/// The text is left as it is.
+	/// </summary>
 	None,
 
-	/// <summary>Every letter upper case.</summary>
+	/// <summary>
+	/// Every letter upper case.
+	/// </summary>
 	Upper,
 
-	/// <summary>Every letter lower case.</summary>
+	/// <summary>
+	/// Every letter lower case.
+	/// </summary>
 	Lower
 }

@@ -45,21 +45,33 @@ public sealed class VariableMultiValueConverter : IMultiValueConverter
 /// </summary>
 public enum MultiBindingCondition
 {
-	/// <summary>None.</summary>
+	/// <summary>
+	/// None.
+	/// </summary>
 	None,
 
-	/// <summary>All.</summary>
+	/// <summary>
+	/// All.
+	/// </summary>
 	All,
 
-	/// <summary>At least one.</summary>
+	/// <summary>
+	/// At least one.
+	/// </summary>
 	Any,
 
-	/// <summary>Exactly <see cref="VariableMultiValueConverter.Count"/>.</summary>
+	/// <summary>
+	/// Exactly <see cref="VariableMultiValueConverter.Count"/>.
+	/// </summary>
 	Exact,
 
-	/// <summary>More than <see cref="VariableMultiValueConverter.Count"/>.</summary>
+	/// <summary>
+	/// More than <see cref="VariableMultiValueConverter.Count"/>.
+	/// </summary>
 	GreaterThan,
 
-	/// <summary>Fewer than <see cref="VariableMultiValueConverter.Count"/>.</summary>
+	/// <summary>
+	/// Fewer than <see cref="VariableMultiValueConverter.Count"/>.
+	/// </summary>
 	LessThan
 }

@@ -5,12 +5,18 @@ namespace CommunityToolkit.Maui.Core;
 /// </summary>
 public enum CameraFlashMode
 {
-	/// <summary>Never.</summary>
+	/// <summary>
+	/// Never.
+	/// </summary>
 	Off,
 
-	/// <summary>Always.</summary>
+	/// <summary>
+	/// Always.
+	/// </summary>
 	On,
 
-	/// <summary>When the light is low.</summary>
+	/// <summary>
+	/// When the light is low.
+	/// </summary>
 	Auto
 }

@@ -10,19 +10,29 @@ namespace CommunityToolkit.Maui.Core;
 /// <param name="isFlashSupported">Whether it has a flash.</param>
 public sealed class CameraInfo(string name, IReadOnlyList<Size> supportedResolutions, float minimumZoomFactor, float maximumZoomFactor, bool isFlashSupported)
 {
-	/// <summary>The camera's name.</summary>
+	/// <summary>
+	/// The camera's name.
+	/// </summary>
 	public string Name { get; } = name;
 
-	/// <summary>The sizes of image it takes.</summary>
+	/// <summary>
+	/// The sizes of image it takes.
+	/// </summary>
 	public IReadOnlyList<Size> SupportedResolutions { get; } = supportedResolutions;
 
-	/// <summary>The least zoom.</summary>
+	/// <summary>
+	/// The least zoom.
+	/// </summary>
 	public float MinimumZoomFactor { get; } = minimumZoomFactor;
 
-	/// <summary>The most zoom.</summary>
+	/// <summary>
+	/// The most zoom.
+	/// </summary>
 	public float MaximumZoomFactor { get; } = maximumZoomFactor;
 
-	/// <summary>Whether it has a flash.</summary>
+	/// <summary>
+	/// Whether it has a flash.
+	/// </summary>
 	public bool IsFlashSupported { get; } = isFlashSupported;
 
 	/// <inheritdoc/>

@@ -7,17 +7,25 @@ namespace CommunityToolkit.Maui.Views;
 /// </summary>
 public class CameraView : View
 {
-	/// <summary>Backing BindableProperty for the <see cref="CameraFlashMode"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="CameraFlashMode"/> property.
+	/// </summary>
 	public static readonly BindableProperty CameraFlashModeProperty = BindableProperty.Create(nameof(CameraFlashMode), typeof(CameraFlashMode), typeof(CameraView), CameraFlashMode.Off);
 
-	/// <summary>Backing BindableProperty for the <see cref="ZoomFactor"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="ZoomFactor"/> property.
+	/// </summary>
 	public static readonly BindableProperty ZoomFactorProperty = BindableProperty.Create(nameof(ZoomFactor), typeof(float), typeof(CameraView), 1.0f, BindingMode.TwoWay,
 		coerceValue: (bindable, value) => ((CameraView)bindable).SelectedCamera is { } camera ? Math.Clamp((float)value, camera.MinimumZoomFactor, camera.MaximumZoomFactor) : value);
 
-	/// <summary>Backing BindableProperty for the <see cref="ImageCaptureResolution"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="ImageCaptureResolution"/> property.
+	/// </summary>
 	public static readonly BindableProperty ImageCaptureResolutionProperty = BindableProperty.Create(nameof(ImageCaptureResolution), typeof(Size), typeof(CameraView), Size.Zero);
 
-	/// <summary>Backing BindableProperty for the <see cref="SelectedCamera"/> property.</summary>
+	/// <summary>
+	/// Backing BindableProperty for the <see cref="SelectedCamera"/> property.
+	/// </summary>
 	public static readonly BindableProperty SelectedCameraProperty = BindableProperty.Create(nameof(SelectedCamera), typeof(CameraInfo), typeof(CameraView),
 		propertyChanged: (bindable, _, _) => ((CameraView)bindable).KeepZoomInRange());
 
@@ -36,41 +44,55 @@ public class CameraView : View
 	/// </summary>
 	public event EventHandler<MediaCapturedEventArgs>? MediaCaptured;
 
-	/// <summary>When the flash fires.</summary>
+	/// <summary>
+	/// When the flash fires.
+	/// </summary>
 	public CameraFlashMode CameraFlashMode
 	{
 		get => (CameraFlashMode)GetValue(CameraFlashModeProperty);
 		set => SetValue(CameraFlashModeProperty, value);
 	}
 
-	/// <summary>The zoom, kept within the selected camera's range.</summary>
+	/// <summary>
+	/// The zoom, kept within the selected camera's range.
+	/// </summary>
 	public float ZoomFactor
 	{
 		get => (float)GetValue(ZoomFactorProperty);
 		set => SetValue(ZoomFactorProperty, value);
 	}
 
-	/// <summary>The size of the pictures taken; the camera's first size when none is chosen.</summary>
+	/// <summary>
+	/// The size of the pictures taken; the camera's first size when none is chosen.
+	/// </summary>
 	public Size ImageCaptureResolution
 	{
 		get => (Size)GetValue(ImageCaptureResolutionProperty);
 		set => SetValue(ImageCaptureResolutionProperty, value);
 	}
 
-	/// <summary>The camera used.</summary>
+	/// <summary>
+	/// The camera used.
+	/// </summary>
 	public CameraInfo? SelectedCamera
 	{
 		get => (CameraInfo?)GetValue(SelectedCameraProperty);
 		set => SetValue(SelectedCameraProperty, value);
 	}
 
-	/// <summary>Takes a picture; its parameter is a <see cref="CancellationToken"/>.</summary>
+	/// <summary>
+	/// Takes a picture; its parameter is a <see cref="CancellationToken"/>.
+	/// </summary>
 	public Command<CancellationToken> CaptureImageCommand { get; }
 
-	/// <summary>Starts the preview; its parameter is a <see cref="CancellationToken"/>.</summary>
+	/// <summary>
+	/// Starts the preview; its parameter is a <see cref="CancellationToken"/>.
+	/// </summary>
 	public Command<CancellationToken> StartCameraPreviewCommand { get; }
 
-	/// <summary>Stops the preview.</summary>
+	/// <summary>
+	/// Stops the preview.
+	/// </summary>
 	public Command StopCameraPreviewCommand { get; }
 
 	/// <summary>

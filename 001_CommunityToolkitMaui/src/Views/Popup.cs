@@ -20,17 +20,7 @@ public class Popup : ContentView
 	/// </summary>
 	public static readonly BindableProperty CanBeDismissedByTappingOutsideOfPopupProperty = BindableProperty.Create(nameof(CanBeDismissedByTappingOutsideOfPopup), typeof(bool), typeof(Popup), true);
 
-	TaskCompletionSource<object?>? closing;
-
-	/// <summary>
-	/// Raised when the popup is shown.
-	/// </summary>
-	public event EventHandler? Opened;
-
-	/// <summary>
-	/// Whether the popup is shown.
-	/// </summary>
-	public bool IsOpen => closing is not null;
+	bool isOpen;
 
 	/// <summary>
 	/// The size of the popup; a zero size fits its content.
@@ -60,24 +50,26 @@ public class Popup : ContentView
 	}
 
 	/// <summary>
-	/// Closes the popup with a result.
+	/// Closes the popup.
 	/// </summary>
-	/// <param name="result">What the one who showed the popup gets back.</param>
-	public void Close(object? result = null)
+	public void Close()
 	{
-		var closed = closing ?? throw new InvalidOperationException("The popup is not open.");
-		closing = null;
+		if (!isOpen)
+		{
+			throw new InvalidOperationException("The popup is not open.");
+		}
+
+		isOpen = false;
 		(Parent as Element)?.RemoveLogicalChild(this);
-		closed.SetResult(result);
 	}
 
 	/// <summary>
-	/// A tap outside of the popup, as the platform reports it: the popup closes, with no result, when <see cref="CanBeDismissedByTappingOutsideOfPopup"/>.
+	/// A tap outside of the popup, as the platform reports it: the popup closes when <see cref="CanBeDismissedByTappingOutsideOfPopup"/>.
 	/// </summary>
 	/// <returns>Whether the popup closed.</returns>
 	public bool HandleTapOutside()
 	{
-		if (!IsOpen || !CanBeDismissedByTappingOutsideOfPopup)
+		if (!isOpen || !CanBeDismissedByTappingOutsideOfPopup)
 		{
 			return false;
 		}
@@ -86,17 +78,15 @@ public class Popup : ContentView
 		return true;
 	}
 
-	internal Task<object?> Open(Page page)
+	internal void Open(Page page)
 	{
-		if (IsOpen)
+		if (isOpen)
 		{
 			throw new InvalidOperationException("The popup is open already.");
 		}
 
-		closing = new TaskCompletionSource<object?>();
+		isOpen = true;
 		// As a child of the page, the popup takes its styles and resources from the page and the app.
 		page.AddLogicalChild(this);
-		Opened?.Invoke(this, EventArgs.Empty);
-		return closing.Task;
 	}
 }

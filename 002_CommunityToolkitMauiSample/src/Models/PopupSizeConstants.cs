@@ -5,9 +5,13 @@ namespace CommunityToolkit.Maui.Sample.Models;
 /// </summary>
 public sealed class PopupSizeConstants
 {
-	/// <summary>A small popup.</summary>
+	/// <summary>
+	/// A small popup.
+	/// </summary>
 	public Size Small { get; } = new(300, 300);
 
-	/// <summary>A large popup.</summary>
+	/// <summary>
+	/// A large popup.
+	/// </summary>
 	public Size Large { get; } = new(400, 500);
 }

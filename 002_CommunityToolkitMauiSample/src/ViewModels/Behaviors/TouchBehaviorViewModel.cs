@@ -22,32 +22,46 @@ public sealed class TouchBehaviorViewModel : BaseViewModel
 		MonkeySelectedCommand = new Command<string?>(monkey => Trace.WriteLine(monkey is null ? "No monkey selected" : $"Selected monkey: {monkey}"));
 	}
 
-	/// <summary>How many touches there were.</summary>
+	/// <summary>
+	/// How many touches there were.
+	/// </summary>
 	public int TouchCount
 	{
 		get => touchCount;
 		set => SetProperty(ref touchCount, value);
 	}
 
-	/// <summary>How many long presses there were.</summary>
+	/// <summary>
+	/// How many long presses there were.
+	/// </summary>
 	public int LongPressCount
 	{
 		get => longPressCount;
 		set => SetProperty(ref longPressCount, value);
 	}
 
-	/// <summary>Counts a touch.</summary>
+	/// <summary>
+	/// Counts a touch.
+	/// </summary>
 	public Command IncreaseTouchCountCommand { get; }
 
-	/// <summary>Counts a long press.</summary>
+	/// <summary>
+	/// Counts a long press.
+	/// </summary>
 	public Command IncreaseLongPressCountCommand { get; }
 
-	/// <summary>Reports a touch of the parent.</summary>
+	/// <summary>
+	/// Reports a touch of the parent.
+	/// </summary>
 	public Command ParentClickedCommand { get; }
 
-	/// <summary>Reports a touch of the child.</summary>
+	/// <summary>
+	/// Reports a touch of the child.
+	/// </summary>
 	public Command ChildClickedCommand { get; }
 
-	/// <summary>Reports the monkey picked.</summary>
+	/// <summary>
+	/// Reports the monkey picked.
+	/// </summary>
 	public Command<string?> MonkeySelectedCommand { get; }
 }

@@ -27,18 +27,28 @@ public sealed class EnumToBoolConverterViewModel : BaseViewModel
 /// </summary>
 public enum MyDevicePlatform
 {
-	/// <summary>Android</summary>
+	/// <summary>
+	/// Android
+	/// </summary>
 	Android,
 
-	/// <summary>iOS</summary>
+	/// <summary>
+	/// iOS
+	/// </summary>
 	iOS,
 
-	/// <summary>Mac Catalyst</summary>
+	/// <summary>
+	/// Mac Catalyst
+	/// </summary>
 	MacCatalyst,
 
-	/// <summary>Tizen</summary>
+	/// <summary>
+	/// Tizen
+	/// </summary>
 	Tizen,
 
-	/// <summary>Windows</summary>
+	/// <summary>
+	/// Windows
+	/// </summary>
 	WinUI
 }

@@ -5,9 +5,13 @@ namespace CommunityToolkit.Maui.Sample.ViewModels.Converters;
 /// </summary>
 public sealed class ImageResourceConverterViewModel : BaseViewModel
 {
-	/// <summary>The id of the first embedded image.</summary>
+	/// <summary>
+	/// The id of the first embedded image.
+	/// </summary>
 	public string XamarinImageResource { get; } = "CommunityToolkit.Maui.Sample.Resources.Embedded.xamarin.png";
 
-	/// <summary>The id of the second embedded image.</summary>
+	/// <summary>
+	/// The id of the second embedded image.
+	/// </summary>
 	public string MauiImageResource { get; } = "CommunityToolkit.Maui.Sample.Resources.Embedded.maui.png";
 }

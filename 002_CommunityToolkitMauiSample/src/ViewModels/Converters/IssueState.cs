@@ -5,15 +5,23 @@ namespace CommunityToolkit.Maui.Sample.ViewModels.Converters;
 /// </summary>
 public enum IssueState
 {
-	/// <summary>Not yet looked at.</summary>
+	/// <summary>
+	/// Not yet looked at.
+	/// </summary>
 	New,
 
-	/// <summary>Accepted.</summary>
+	/// <summary>
+	/// Accepted.
+	/// </summary>
 	Open,
 
-	/// <summary>Being worked on.</summary>
+	/// <summary>
+	/// Being worked on.
+	/// </summary>
 	InProgress,
 
-	/// <summary>Done.</summary>
+	/// <summary>
+	/// Done.
+	/// </summary>
 	Resolved
 }

@@ -25,14 +25,18 @@ public sealed class CameraViewViewModel : BaseViewModel
 		RefreshCamerasCommand = new AsyncRelayCommand<CancellationToken>(RefreshCameras);
 	}
 
-	/// <summary>The device's cameras.</summary>
+	/// <summary>
+	/// The device's cameras.
+	/// </summary>
 	public IReadOnlyList<CameraInfo> Cameras
 	{
 		get => cameras;
 		private set => SetProperty(ref cameras, value);
 	}
 
-	/// <summary>The camera used.</summary>
+	/// <summary>
+	/// The camera used.
+	/// </summary>
 	public CameraInfo? SelectedCamera
 	{
 		get => selectedCamera;
@@ -48,10 +52,14 @@ public sealed class CameraViewViewModel : BaseViewModel
 		}
 	}
 
-	/// <summary>The flash modes to pick from.</summary>
+	/// <summary>
+	/// The flash modes to pick from.
+	/// </summary>
 	public IReadOnlyList<CameraFlashMode> FlashModes { get; } = Enum.GetValues<CameraFlashMode>();
 
-	/// <summary>The flash mode picked.</summary>
+	/// <summary>
+	/// The flash mode picked.
+	/// </summary>
 	public CameraFlashMode FlashMode
 	{
 		get => flashMode;
@@ -64,7 +72,9 @@ public sealed class CameraViewViewModel : BaseViewModel
 		}
 	}
 
-	/// <summary>The zoom.</summary>
+	/// <summary>
+	/// The zoom.
+	/// </summary>
 	public float CurrentZoom
 	{
 		get => currentZoom;
@@ -77,7 +87,9 @@ public sealed class CameraViewViewModel : BaseViewModel
 		}
 	}
 
-	/// <summary>The size of the pictures taken.</summary>
+	/// <summary>
+	/// The size of the pictures taken.
+	/// </summary>
 	public Size SelectedResolution
 	{
 		get => selectedResolution;
@@ -90,25 +102,39 @@ public sealed class CameraViewViewModel : BaseViewModel
 		}
 	}
 
-	/// <summary>The token the page's camera commands run with.</summary>
+	/// <summary>
+	/// The token the page's camera commands run with.
+	/// </summary>
 	public CancellationToken Token => CancellationToken.None;
 
-	/// <summary>The selected camera's name.</summary>
+	/// <summary>
+	/// The selected camera's name.
+	/// </summary>
 	public string CameraNameText => $"Camera: {SelectedCamera?.Name ?? "none"}";
 
-	/// <summary>The flash mode.</summary>
+	/// <summary>
+	/// The flash mode.
+	/// </summary>
 	public string FlashModeText => $"Flash mode: {FlashMode}";
 
-	/// <summary>The selected camera's zoom range.</summary>
+	/// <summary>
+	/// The selected camera's zoom range.
+	/// </summary>
 	public string ZoomRangeText => SelectedCamera is null ? "Zoom range: none" : $"Zoom range: {SelectedCamera.MinimumZoomFactor} - {SelectedCamera.MaximumZoomFactor}";
 
-	/// <summary>The zoom.</summary>
+	/// <summary>
+	/// The zoom.
+	/// </summary>
 	public string CurrentZoomText => $"Current zoom: {CurrentZoom}";
 
-	/// <summary>The size of the pictures taken.</summary>
+	/// <summary>
+	/// The size of the pictures taken.
+	/// </summary>
 	public string ResolutionText => $"Resolution: {SelectedResolution.Width} x {SelectedResolution.Height}";
 
-	/// <summary>Looks for the device's cameras and selects the first; its parameter is a token that gives up the search.</summary>
+	/// <summary>
+	/// Looks for the device's cameras and selects the first; its parameter is a token that gives up the search.
+	/// </summary>
 	public AsyncRelayCommand<CancellationToken> RefreshCamerasCommand { get; }
 
 	async Task RefreshCameras(CancellationToken token)

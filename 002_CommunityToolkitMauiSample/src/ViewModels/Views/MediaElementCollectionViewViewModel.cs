@@ -7,7 +7,9 @@ namespace CommunityToolkit.Maui.Sample.ViewModels.Views;
 /// </summary>
 public sealed class MediaElementCollectionViewViewModel : BaseViewModel
 {
-	/// <summary>The media items.</summary>
+	/// <summary>
+	/// The media items.
+	/// </summary>
 	public IReadOnlyList<MediaElementDataSource> ItemSource { get; } =
 	[
 		new(MediaSource.FromUri("https://commondatastorage.googleapis.com/gtv-videos-bucket/sample/BigBuckBunny.mp4"), "Big Buck Bunny"),

@@ -22,31 +22,49 @@ public sealed class PopupPositionViewModel : BaseViewModel
 	/// </summary>
 	public enum PopupPosition
 	{
-		/// <summary>Top left.</summary>
+		/// <summary>
+		/// Top left.
+		/// </summary>
 		TopLeft,
 
-		/// <summary>Top.</summary>
+		/// <summary>
+		/// Top.
+		/// </summary>
 		Top,
 
-		/// <summary>Top right.</summary>
+		/// <summary>
+		/// Top right.
+		/// </summary>
 		TopRight,
 
-		/// <summary>Left.</summary>
+		/// <summary>
+		/// Left.
+		/// </summary>
 		Left,
 
-		/// <summary>Center.</summary>
+		/// <summary>
+		/// Center.
+		/// </summary>
 		Center,
 
-		/// <summary>Right.</summary>
+		/// <summary>
+		/// Right.
+		/// </summary>
 		Right,
 
-		/// <summary>Bottom left.</summary>
+		/// <summary>
+		/// Bottom left.
+		/// </summary>
 		BottomLeft,
 
-		/// <summary>Bottom.</summary>
+		/// <summary>
+		/// Bottom.
+		/// </summary>
 		Bottom,
 
-		/// <summary>Bottom right.</summary>
+		/// <summary>
+		/// Bottom right.
+		/// </summary>
 		BottomRight
 	}
 }

@@ -33,30 +33,40 @@ public sealed class PopupSizingIssuesViewModel : BaseViewModel
 		});
 	}
 
-	/// <summary>The containers to pick from.</summary>
+	/// <summary>
+	/// The containers to pick from.
+	/// </summary>
 	public IReadOnlyList<string> Containers { get; } = [.. containers.Keys];
 
-	/// <summary>The container picked.</summary>
+	/// <summary>
+	/// The container picked.
+	/// </summary>
 	public string SelectedContainer
 	{
 		get => selectedContainer;
 		set => SetProperty(ref selectedContainer, value);
 	}
 
-	/// <summary>The popup's padding.</summary>
+	/// <summary>
+	/// The popup's padding.
+	/// </summary>
 	public double Padding
 	{
 		get => padding;
 		set => SetProperty(ref padding, value);
 	}
 
-	/// <summary>The popup's margin.</summary>
+	/// <summary>
+	/// The popup's margin.
+	/// </summary>
 	public double Margin
 	{
 		get => margin;
 		set => SetProperty(ref margin, value);
 	}
 
-	/// <summary>Shows the popup on the page given.</summary>
+	/// <summary>
+	/// Shows the popup on the page given.
+	/// </summary>
 	public Command<Page> ShowPopupCommand { get; }
 }

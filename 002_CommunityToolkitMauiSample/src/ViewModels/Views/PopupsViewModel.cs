@@ -26,16 +26,24 @@ public sealed class PopupsViewModel : BaseViewModel
 		});
 	}
 
-	/// <summary>Shows the simple popup.</summary>
+	/// <summary>
+	/// Shows the simple popup.
+	/// </summary>
 	public Command DisplaySimplePopupCommand { get; }
 
-	/// <summary>Shows the popup bound in C#.</summary>
+	/// <summary>
+	/// Shows the popup bound in C#.
+	/// </summary>
 	public Command DisplayCsharpBindingPopupCommand { get; }
 
-	/// <summary>Shows the popup bound in XAML.</summary>
+	/// <summary>
+	/// Shows the popup bound in XAML.
+	/// </summary>
 	public Command DisplayXamlBindingPopupCommand { get; }
 
-	/// <summary>Shows the popup that shows progress.</summary>
+	/// <summary>
+	/// Shows the popup that shows progress.
+	/// </summary>
 	public Command DisplayUpdatingPopupCommand { get; }
 
 	static void Show(Popup popup) => Shell.Current.CurrentPage.ShowPopup(popup);

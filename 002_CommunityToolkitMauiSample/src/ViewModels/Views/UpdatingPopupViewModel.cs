@@ -28,23 +28,31 @@ public sealed class UpdatingPopupViewModel : BaseViewModel
 	/// </summary>
 	public event EventHandler? Finished;
 
-	/// <summary>How far the update is, 0 to 1.</summary>
+	/// <summary>
+	/// How far the update is, 0 to 1.
+	/// </summary>
 	public double UpdateProgress
 	{
 		get => updateProgress;
 		set => SetProperty(ref updateProgress, value);
 	}
 
-	/// <summary>What the popup says of the update.</summary>
+	/// <summary>
+	/// What the popup says of the update.
+	/// </summary>
 	public string Message
 	{
 		get => message;
 		set => SetProperty(ref message, value);
 	}
 
-	/// <summary>Updates some more.</summary>
+	/// <summary>
+	/// Updates some more.
+	/// </summary>
 	public Command MoreCommand { get; }
 
-	/// <summary>Ends the update.</summary>
+	/// <summary>
+	/// Ends the update.
+	/// </summary>
 	public Command FinishCommand { get; }
 }
