@@ -28,10 +28,11 @@ public class InvertedBoolConverterTests
 	}
 
 	[Fact]
-	public void ConvertsBackOnlyToItsExactSourceType()
+	public void ConvertsBackOnlyToASourceTypeThatTakesABool()
 	{
 		IValueConverter converter = new InvertedBoolConverter();
 
+		Assert.Equal(false, converter.ConvertBack(true, typeof(object), null, CultureInfo.InvariantCulture));
 		Assert.Throws<ArgumentException>(() => converter.ConvertBack(true, typeof(bool?), null, CultureInfo.InvariantCulture));
 	}
 }

@@ -18,9 +18,10 @@ public abstract partial class ValueConverterExtension : BindableObject, IMarkupE
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private protected static void ValidateTargetType<TTarget>(Type targetType, bool isNullable)
 	{
-		// An object target accepts any target type unless nullable; otherwise the types must match
-		// exactly. For example, TTarget bool with targetType bool? throws.
-		if ((isNullable || typeof(TTarget) != typeof(object)) && targetType != typeof(TTarget))
+		// An object TTarget accepts any target type; otherwise the target type must accept a TTarget, and a
+		// nullable target such as bool? for TTarget bool is accepted only when isNullable is set.
+		if (typeof(TTarget) != typeof(object) && (!targetType.IsAssignableFrom(typeof(TTarget))
+			|| (!isNullable && Nullable.GetUnderlyingType(targetType) is not null)))
 		{
 			throw new ArgumentException($"Type '{targetType}' is not compatible. '{typeof(TTarget).Name}' is expected.");
 		}
