@@ -9,7 +9,7 @@ public partial class ColorsConverterPage : BasePage<ColorsConverterViewModel>
 	/// </summary>
 	public ColorsConverterPage(ColorsConverterViewModel viewModel) : base(viewModel)
 	{
-		// Builds the XAML-declared controls.
+		// Builds the controls that ColorsConverterPage.Layout.cs declares.
 		InitializeComponent();
 		Picker.ItemsSource = viewModel.NamedColors.Keys.ToList();
 	}

@@ -3,7 +3,7 @@ namespace CommunityToolkit.Maui.Sample.Pages.Converters;
 public partial class IsNotEqualConverterPage
 {
 	/// <summary>
-	/// Base page receives the view model, presumably to set it as binding context.
+	/// The base page receives the view model and sets it as the binding context.
 	/// </summary>
 	public IsNotEqualConverterPage(ViewModels.Converters.IsNotEqualConverterViewModel notEqualConverterViewModel) : base(notEqualConverterViewModel)
 	{

@@ -5,7 +5,7 @@ namespace CommunityToolkit.Maui.Sample.Pages.Converters;
 public partial class IsStringNullOrEmptyConverterPage : BasePage<IsStringNullOrEmptyConverterViewModel>
 {
 	/// <summary>
-	/// View model is passed to the base page, which presumably sets it as the BindingContext for
+	/// View model is passed to the base page, which sets it as the BindingContext for
 	/// the page's bindings.
 	/// </summary>
 	public IsStringNullOrEmptyConverterPage(IsStringNullOrEmptyConverterViewModel isStringNullOrEmptyConverterViewModel)

@@ -8,6 +8,6 @@ public partial class MultiMathExpressionConverterPage : BasePage<MultiMathExpres
 	/// View model comes from the constructor and is handed to BasePage, which the XAML bindings use
 	/// as their source.
 	/// </summary>
-	public MultiMathExpressionConverterPage(MultiMathExpressionConverterViewModel mathExpressionConverterViewModel)
-		: base(mathExpressionConverterViewModel) => InitializeComponent();
+	public MultiMathExpressionConverterPage(MultiMathExpressionConverterViewModel multiMathExpressionConverterViewModel)
+		: base(multiMathExpressionConverterViewModel) => InitializeComponent();
 }

@@ -4,7 +4,7 @@ namespace CommunityToolkit.Maui.Sample.Pages.Views;
 
 public partial class AvatarViewBordersPage : BasePage<AvatarViewBordersViewModel>
 {
-	public AvatarViewBordersPage(AvatarViewBordersViewModel bordersAvatarViewViewModel) : base(bordersAvatarViewViewModel)
+	public AvatarViewBordersPage(AvatarViewBordersViewModel avatarViewBordersViewModel) : base(avatarViewBordersViewModel)
 	{
 		// Builds the XAML badges; their styles resolve from this page's resources.
 		InitializeComponent();

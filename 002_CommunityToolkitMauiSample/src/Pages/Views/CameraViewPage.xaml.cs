@@ -1,12 +1,8 @@
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Maui.Sample.ViewModels.Views;
-using CommunityToolkit.Maui.Sample.Pages.Views;
-using CommunityToolkit.Maui.Sample;
 using Microsoft.Maui.Controls;
-using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Storage;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 
@@ -27,7 +23,7 @@ public partial class CameraViewPage : BasePage<CameraViewViewModel>
   {
    // Records the stack depth once the page is loaded; OnNavigatedFrom compares against it to tell
    // a pop of this page from a push on top of it.
-   pageCount = base.Navigation.NavigationStack.Count;
+   pageCount = Navigation.NavigationStack.Count;
   };
  }
 
@@ -44,7 +40,7 @@ public partial class CameraViewPage : BasePage<CameraViewViewModel>
   base.OnNavigatedFrom(args);
   // A smaller stack means this page was popped, so the camera is released; pushing ImageViewPage
   // keeps the count, leaving the camera connected.
-  if (base.Navigation.NavigationStack.Count < pageCount)
+  if (Navigation.NavigationStack.Count < pageCount)
   {
    Cleanup();
   }
@@ -74,7 +70,7 @@ public partial class CameraViewPage : BasePage<CameraViewViewModel>
   e.Media.CopyTo(fileStream);
   // The event may arrive off the UI thread, so the image and label are updated through the
   // dispatcher.
-  base.Dispatcher.Dispatch(delegate
+  Dispatcher.Dispatch(delegate
   {
    // Reopens the file on each load so every capture overwrites and shows the same cached path.
    image.Source = ImageSource.FromStream(() => File.OpenRead(imagePath));

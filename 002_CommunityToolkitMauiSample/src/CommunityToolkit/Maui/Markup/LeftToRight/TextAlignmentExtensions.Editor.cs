@@ -1,5 +1,4 @@
 using System.CodeDom.Compiler;
-using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 
 namespace CommunityToolkit.Maui.Markup.LeftToRight;
